@@ -1,0 +1,379 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Data;
+using System.Diagnostics;
+using Aspose.Email.Storage.Pst;
+using Aspose.Email;
+using System.Reflection;
+using System.Linq;
+
+/// <summary>
+/// Namespace de nível superior com o nome do produto
+/// </summary>
+namespace DOCXMigrator
+{
+	/// <summary>
+	/// janela principal do aplicativo
+	/// </summary>
+	public partial class MainWindow : System.Windows.Forms.Form
+	{
+		#region EXIT SUPPORT
+		// Método para mostrar uma mensagem de janela em uma instância thread-safe
+		private DialogResult ShowCustomWindow(string message, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
+		{
+			// Primeiro, garante que a execução ocorra na thread da UI principal
+			if (this.InvokeRequired)
+			{
+				// Se estiver em uma thread secundária (como a que faz a migração),
+				// re-execute este mesmo método na thread da UI e aguarde o resultado
+				return (DialogResult)this.Invoke(new Func<DialogResult>(() => 
+					MessageBox.Show(this, message, title, buttons, icon)
+				));
+			}
+			else
+			{
+				// Se já estiver na thread certa, apenas mostra a mensagem diretamente
+				return MessageBox.Show(this, message, title, buttons, icon);
+			}
+		}
+		#endregion
+
+		// Altera o estado dos botões e barras de progresso para "Concluído"
+		private void SetFormSatus()
+		{
+			try
+			{
+				if(!c481475bcd5af069a7f84e086428d2649.InvokeRequired)
+				{
+					// Botão "Convert"
+					c5fc4df2f3a647dac3cd3a52288bf3297.Enabled = true;
+					
+					// Barra de progresso e animação
+					c6214c0e006d243ceae54b12fa841afee.Visible = false;
+					cf75e95967babad4efb9b15b3d9b172df.Visible = false; 
+
+					c5fc4df2f3a647dac3cd3a52288bf3297.Text = StringResources.StrConvert;
+					c6d9b3d5dfaf89a2518e62c83dd20f305 = false;
+					
+					// Habilita os controles de entrada
+					cfda80a8aa1d94bd2ec9c2141b4941001.Enabled = true;
+					c125f196441106917c92ef3bce891431a = 0;
+					cac926baf29ab85d7ea7205bb1810dbd7.Enabled = true;
+					c8f51ea5c363b54c9492ca9baf5ef7f1d.Enabled = true;
+					cac926baf29ab85d7ea7205bb1810dbd7.Text = string.Empty;
+				}
+				else
+				{
+					MethodInvoker thrInvoke = new MethodInvoker(SetFormSatus);
+					object res = this.Invoke(thrInvoke, new object[]{});
+				}
+			}
+			catch{}
+		}
+
+		/// <summary> 
+		/// evento de clique para escolher o destino da conversão
+		/// </summary>
+		private void m_cmdOK_Click(object sender, System.EventArgs e)
+		{
+			if (c4ae790e8255d5295ba8431d306b72b47 != 0
+				|| (c5471537cec6d93be0a524ff416bcb2f5.Checked && c5471537cec6d93be0a524ff416bcb2f5.Visible)
+				|| (c900cca0a4bc74616e2b2c386c0989719.Checked && c900cca0a4bc74616e2b2c386c0989719.Visible))
+			{
+				FolderBrowserDialog dlg = c73e97a8e1b1238bb630c96f7a0f73670;
+				if(dlg.ShowDialog() == DialogResult.OK)
+				{
+					DateTime currentTime	= DateTime.Now;
+					string	timeFormat		= "HHmmss";
+					string	strCurTime		= currentTime.ToString(timeFormat);
+					string folderWithTimeStamp = dlg.SelectedPath;
+					folderWithTimeStamp = folderWithTimeStamp + StringResources.DirectorySeparatorChar + strCurTime;
+					DirectoryInfo di = System.IO.Directory.CreateDirectory(folderWithTimeStamp);
+					cac926baf29ab85d7ea7205bb1810dbd7.Text = folderWithTimeStamp;
+					this.c07a64c874fe6cfbc786fca05f5294722 = StringResources.NoSender;
+				}
+			}
+			else if (c4ae790e8255d5295ba8431d306b72b47 == 0)
+			{
+				DateTime currentTime	= DateTime.Now;
+				string	timeFormat		= "HHmmss";
+				string	strCurTime		= currentTime.ToString(timeFormat);
+				string	strFileName		= StringResources.OutlookPSTFile + strCurTime;
+
+				c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName = strFileName;
+				if(c593d3d77c26ee7df73c0f3f9d7ea7a8d.ShowDialog() == DialogResult.OK)
+				{
+					cac926baf29ab85d7ea7205bb1810dbd7.Text = c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName;
+					this.c07a64c874fe6cfbc786fca05f5294722 = StringResources.UnidentifiedSender;
+				}
+			}
+		}
+
+		/// <summary>
+		/// inicializa os valores padrão da janela e do arquivo de destino
+		/// </summary>
+		private bool InitializeSettings()
+		{
+			c562790067c2e2bc649da084eafecf2d5 = 0;
+			c1e7fafea38c18eb0758d01d49286371c.SelectedIndex = 0;
+			cfda80a8aa1d94bd2ec9c2141b4941001.SelectedIndex = 0;
+			c4ae790e8255d5295ba8431d306b72b47 = 0;
+			cac926baf29ab85d7ea7205bb1810dbd7.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+			c593d3d77c26ee7df73c0f3f9d7ea7a8d.InitialDirectory = cac926baf29ab85d7ea7205bb1810dbd7.Text;
+			c07a64c874fe6cfbc786fca05f5294722 = StringResources.UnidentifiedSender;
+
+			string strCurTime = DateTime.Now.ToString(StringResources.DefaultFileTimeFormat);
+			string strFileName = StringResources.DefaultPstFileName + strCurTime;
+			c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName = strFileName;
+			cac926baf29ab85d7ea7205bb1810dbd7.Text = cac926baf29ab85d7ea7205bb1810dbd7.Text + StringResources.PathSeparator + strFileName + StringResources.PstExtension;
+
+			// remove os formatos de destino extras da lista
+			if (!caa8106050ced28aee087f1a61ba58d2b)
+			{
+				for (int i = 0; i < 7; i++)
+				{
+					cfda80a8aa1d94bd2ec9c2141b4941001.Items.RemoveAt(5);
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// devolve o assunto da mensagem sem caracteres inválidos para nomes de arquivo
+		/// </summary>
+		private string GetSafeSubject(MailMessage mailMessage, int index, string folderName)
+		{
+			string strSubject = string.Empty;
+			try
+			{
+				if (mailMessage.Subject.ToString().Length > 0)
+				{
+					strSubject = mailMessage.Subject.ToString();
+					foreach (char invalidChar in new[] { ':', '*', '?', '>', '<', '|', '"', '\\', '/', '\t', '\n' })
+					{
+						strSubject = strSubject.Replace(invalidChar, '_');
+					}
+				}
+			}
+			catch
+			{
+			}
+			return strSubject;
+		}
+
+		#region WORK PROCESS
+		//-------------------------------------------------------------------------
+		// migra todos os arquivos de origem para um único arquivo PST
+		private void MigrateToPst()
+		{
+			try
+			{
+				string strLogDirectory = Path.GetDirectoryName(cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim());
+				StartErrorReport(strLogDirectory, StringResources.PstFormatName);
+				AddLogMessage(string.Format(StringResources.FilesFoundFormat, srcMboxFiles.Count));
+
+				PersonalStorage pst = PersonalStorage.Create(cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim(), FileFormatVersion.Unicode);
+				pst.Store.ChangeDisplayName(c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName);
+				int iSourceLength = strSourceDirectory.Length;
+
+				for (int iFile = 0; iFile < srcMboxFiles.Count; iFile++)
+				{
+					if (c6d9b3d5dfaf89a2518e62c83dd20f305)
+					{
+						AddLogMessage(StringResources.MigrationStoppedByUser);
+						break;
+					}
+					if (c9d1a10340a9fa5aa90261eac781edbb6 && c125f196441106917c92ef3bce891431a >= 5)
+					{
+						AddLogMessage(StringResources.MigrationLimitReached);
+						break;
+					}
+
+					string strFilePath = srcMboxFiles[iFile].ToString();
+					string strFileName = string.Empty;
+					int iIndex = strFilePath.LastIndexOf('\\');
+					if (iIndex != -1)
+					{
+						strFileName = strFilePath.Substring(iIndex + 1);
+						cf48368bd11f9218f86f30dbea69ba805 = strFilePath.Substring(0, iIndex);
+
+						// abrevia o diretório para exibição
+						string strDisplayDirectory = cf48368bd11f9218f86f30dbea69ba805;
+						if (strDisplayDirectory.Length > 40)
+						{
+							strDisplayDirectory = strDisplayDirectory.Remove(0, strDisplayDirectory.Length - 40);
+							strDisplayDirectory = StringResources.Ellipsis + strDisplayDirectory;
+						}
+						cf48368bd11f9218f86f30dbea69ba805 = strDisplayDirectory;
+
+						iIndex = strFileName.LastIndexOf('.');
+						if (iIndex != -1)
+							strFileName = strFileName.Substring(0, iIndex);
+					}
+
+					try
+					{
+						FolderInfo folder = null;
+						string strRootName = string.Empty;
+						iIndex = strSourceDirectory.LastIndexOf('\\');
+						if (iIndex != -1)
+						{
+							strRootName = strSourceDirectory.Substring(iIndex + 1);
+							try
+							{
+								folder = pst.CreatePredefinedFolder(strRootName, StandardIpmFolder.Journal);
+							}
+							catch
+							{
+								folder = pst.GetPredefinedFolder(StandardIpmFolder.Journal);
+							}
+						}
+						else
+						{
+							folder = pst.CreatePredefinedFolder(StringResources.DefaultFolderName, StandardIpmFolder.Journal);
+						}
+
+						// recria a estrutura de subpastas da origem
+						string strRelativePath = strFilePath.Substring(iSourceLength + 1);
+						iIndex = strSourceDirectory.LastIndexOf('\\');
+						if (iIndex != -1)
+						{
+							while (true)
+							{
+								iIndex = strRelativePath.IndexOf('\\');
+								if (iIndex == -1)
+									break;
+
+								string strSubFolderName = strRelativePath.Substring(0, iIndex);
+								FolderInfo subFolder = folder.GetSubFolder(strSubFolderName);
+								if (subFolder == null)
+									folder = folder.AddSubFolder(strSubFolderName, StringResources.FolderContainerClass);
+								else
+									folder = subFolder;
+								strRelativePath = strRelativePath.Remove(0, iIndex + 1);
+							}
+						}
+
+						AddLogMessage(string.Format(StringResources.ProcessingFileFormat, iFile + 1, srcMboxFiles.Count, strFileName));
+						ReadFolderStructure(iFile, 0, folder, "", strFilePath, "");
+					}
+					catch (Exception ex)
+					{
+						WriteErrorEntry(strFilePath, StringResources.PstFormatName, ex.Message, "");
+					}
+				}
+				pst.Dispose();
+
+				string strMessage;
+				if (c6d9b3d5dfaf89a2518e62c83dd20f305)
+					strMessage = StringResources.MigrationCancelled;
+				else
+					strMessage = StringResources.MigrationCompleted;
+				strMessage = strMessage + StringResources.OutputFileLabel + cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim();
+
+				string strOutputDirectory = string.Empty;
+				int iSlash = cac926baf29ab85d7ea7205bb1810dbd7.Text.LastIndexOf('\\');
+				if (iSlash != -1)
+				{
+					strOutputDirectory = cac926baf29ab85d7ea7205bb1810dbd7.Text.Remove(iSlash + 1);
+				}
+
+				SaveErrorReport(c6d9b3d5dfaf89a2518e62c83dd20f305);
+				AddLogMessage(StringResources.ErrorLogLabel + c851b8457744da6036d3a8f5cddf83a96);
+				SetFormSatus();
+				DialogResult result = TopMostMessageBox.Show(strMessage, c296427c0c958cef9be363755fdb05465);
+				if (c9d1a10340a9fa5aa90261eac781edbb6)
+				{
+					strMessage = StringResources.LimitedVersionMessage;
+					result = TopMostMessageBox.Show(strMessage, c296427c0c958cef9be363755fdb05465);
+				}
+				if (Directory.Exists(strOutputDirectory))
+				{
+					Process.Start(StringResources.FileExplorer, strOutputDirectory);
+				}
+				try
+				{
+					Process.Start(GetFileToOpen(cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim()));
+				}
+				catch
+				{
+				}
+			}
+			catch (Exception ex)
+			{
+				WriteErrorEntry(StringResources.GeneralErrorSource, StringResources.PstFormatName, ex.Message, "");
+				SaveErrorReport(true);
+				ShowCustomWindow(ex.Message, c296427c0c958cef9be363755fdb05465, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				SetFormSatus();
+			}
+		}
+
+		//-------------------------------------------------------------------------
+		// inicia um novo relatório de erros da migração
+		private void StartErrorReport(string strDestination, string strFormat)
+		{
+			c31f1aab8c525adafa82aa58c30cd72bb.Clear();
+			cf65f50c884835c66ba4d78da6503c873 = 0;
+			cce6700b8cd32c042ef774c5d1388a435 = 0;
+
+			string strTime = DateTime.Now.ToString(StringResources.ErrorLogTimeFormat);
+			c851b8457744da6036d3a8f5cddf83a96 = Path.Combine(strDestination, StringResources.ErrorLogPrefix + strTime + StringResources.ErrorLogExtension);
+
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportSeparator);
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportTitle);
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportSeparator);
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(StringResources.ReportStartedFormat, DateTime.Now));
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportFormatLabel + strFormat);
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportDestinationLabel + strDestination);
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportSeparator);
+			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+		}
+        #endregion				
+		#region EXCEPTION WRITE
+		private Encoding DetectEncodingFromFile(string filePath)
+        {
+            try
+            {
+                // Lê todos os bytes do arquivo
+                byte[] fileBytes = File.ReadAllBytes(filePath);
+                
+                // Converte para string ASCII (que ignora caracteres altos) para buscar as tags
+                string asciiContent = System.Text.Encoding.ASCII.GetString(fileBytes);
+
+                // 1. Verifica os cabeçalhos HTML (o mais confiável)
+                if (asciiContent.Contains("charset=windows-1252") || asciiContent.Contains("charset=Windows-1252"))
+                {
+                    return Encoding.GetEncoding(1252);
+                }
+
+                if (asciiContent.Contains("charset=iso-8859-1") || asciiContent.Contains("charset=ISO-8859-1"))
+                {
+                    return Encoding.GetEncoding(StringResources.LatinEncoding);
+                }
+
+                // 2. Verifica a declaração de charset UTF-8
+                if (asciiContent.Contains("charset=utf-8") || asciiContent.Contains("charset=UTF-8"))
+                {
+                    return Encoding.UTF8;
+                }
+
+                // 3. Checa se há o BOM do UTF-8 (3 bytes específicos)
+                if (fileBytes.Length >= 3 && fileBytes[0] == 0xEF && fileBytes[1] == 0xBB && fileBytes[2] == 0xBF)
+                {
+                    return Encoding.UTF8;
+                }
+
+                // Fallback: Assume Latin-1/Western-1252 como padrão para HTML malformado.
+                return Encoding.GetEncoding(1252); 
+            }
+            catch
+            {
+                // Fallback em caso de erro de leitura do arquivo
+                return Encoding.UTF8;
+            }
+        }
+        #endregion
+	}
+}

@@ -1,0 +1,273 @@
+using System;
+using System.Text;
+
+namespace DOCXMigrator {
+    public partial class MainWindow : System.Windows.Forms.Form {
+
+        private void createReportHeader(string inputPath, string outputPath, string pstDisplayName, string additionalMsg = "") {
+            cf65f50c884835c66ba4d78da6503c873 = cf65f50c884835c66ba4d78da6503c873 + 1;
+            string listItem = string.Format(Constants.REPORT_VCARD_CONVERSION_REPORT, DateTime.Now, pstDisplayName);
+            if (!string.IsNullOrEmpty(additionalMsg))
+                listItem = listItem + Constants.REPORT_VCARD_MSG + additionalMsg;
+            listItem = listItem + Constants.REPORT_VCARD_INPUT_PATH + inputPath;
+            listItem = listItem + Constants.REPORT_VCARD_OUTPUT_PATH + outputPath;
+            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(listItem);
+            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+        }
+
+        private void createUnsupportedReportHeader(string inputPath, string pstDisplayName, string outputpath, string additionalMsg = "") {
+            cce6700b8cd32c042ef774c5d1388a435 = cce6700b8cd32c042ef774c5d1388a435 + 1;
+            string listItem = string.Format(Constants.REPORT_NOT_SUPPORTED_MIGRATION, DateTime.Now, pstDisplayName);
+            if (!string.IsNullOrEmpty(additionalMsg))
+                listItem = listItem + Constants.REPORT_VCARD_MSG + additionalMsg;
+            listItem = listItem + Constants.REPORT_VCARD_INPUT_PATH + inputPath;
+            listItem = listItem + Constants.REPORT_VCARD_OUTPUT_PATH + outputpath;
+            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(listItem);
+            StringBuilder stringBuilder = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+        }
+
+        private void createReportLine(string message) {
+            StringBuilder stringBuilder = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_IS_CONVERTING, DateTime.Now, message));
+        }
+
+
+        private void closeReport(bool successConversion) {
+            StringBuilder stringBuilder1 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+            StringBuilder stringBuilder2 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_LINE);
+            StringBuilder stringBuilder3 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_END);
+            StringBuilder stringBuilder4 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_LINE);
+            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_CLOSE, DateTime.Now));
+            StringBuilder stringBuilder5 = c31f1aab8c525adafa82aa58c30cd72bb;
+            string str = Constants.REPORT_STATUS;
+            string text;
+            if(!successConversion) {
+                text = Constants.REPORT_SUCCESS_WITH_KNOWN_ERRORS;
+            } else {
+                text = Constants.REPORT_SUCCESS;
+            }
+            StringBuilder stringBuilder6 = stringBuilder5.AppendLine(str + text);
+            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_PROCESSED_PSTS, cf65f50c884835c66ba4d78da6503c873));
+            StringBuilder stringBuilder7 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_UNSUPPORTED_PSTS, cce6700b8cd32c042ef774c5d1388a435));
+            StringBuilder stringBuilder8 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_TOTAL_PSTS, cf65f50c884835c66ba4d78da6503c873 + cce6700b8cd32c042ef774c5d1388a435));
+            StringBuilder stringBuilder9 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_LINE);
+            try {
+                System.IO.File.WriteAllText(c851b8457744da6036d3a8f5cddf83a96, c31f1aab8c525adafa82aa58c30cd72bb.ToString(), System.Text.Encoding.UTF8);
+            } catch(Exception) {
+                string str2 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(c851b8457744da6036d3a8f5cddf83a96));
+                System.IO.File.WriteAllText(str2, c31f1aab8c525adafa82aa58c30cd72bb.ToString(), System.Text.Encoding.UTF8);
+            }
+        }
+
+        private string getLanguageCode(int language) {
+            switch (language)
+            {
+                case 0:
+                    return "en";
+                case 1:
+                    return "fr";
+                case 2:
+                    return "jp";
+                case 3:
+                    return "de";
+                case 4:
+                    return "it";
+                case 5:
+                    return "ch";
+                case 6:
+                    return "es";
+                case 7:
+                    return "pt";
+                case 8:
+                    return "hi";
+                case 9:
+                    return "zh";
+                case 10:
+                    return "mr";
+                case 11:
+                    return "ko";
+                default:
+                    return "en";
+            }
+        }
+
+        // Builds one comma separated row with the contact's details in the column order of an Outlook contacts export.
+        private string getOutlookCsvLine(Aspose.Email.Mapi.MapiContact contact) {
+            string line = string.Empty;
+            try {
+                char quote = '"';
+                char separator = ',';
+                Func<object, string> field = value => quote.ToString() + value + quote.ToString() + separator.ToString();
+                string emptyField = field("");
+
+                try {
+                    line += field(contact.NameInfo.DisplayNamePrefix);
+                    line += field(contact.NameInfo.DisplayName);
+                    line += field(contact.NameInfo.GivenName);
+                    line += field(contact.NameInfo.MiddleName);
+                    line += field(contact.NameInfo.Surname);
+                    line += field(contact.NameInfo.Generation);
+                } catch {
+                    for (int i = 0; i < 6; i++) line += emptyField;
+                }
+                try {
+                    line += field(contact.NameInfo.Nickname);
+                } catch {
+                    line += emptyField;
+                }
+                try {
+                    line += field(contact.ProfessionalInfo.CompanyName);
+                    line += field(contact.ProfessionalInfo.DepartmentName);
+                    line += field(contact.ProfessionalInfo.Title);
+                } catch {
+                    for (int i = 0; i < 3; i++) line += emptyField;
+                }
+
+                // Work address
+                try {
+                    if (contact.PhysicalAddresses.WorkAddress != null)
+                        line += field(contact.PhysicalAddresses.WorkAddress.Street);
+                } catch {
+                    line += emptyField;
+                }
+                line += new string(separator, 2);
+                try {
+                    if (contact.PhysicalAddresses.WorkAddress != null) {
+                        line += field(contact.PhysicalAddresses.WorkAddress.City);
+                        line += field(contact.PhysicalAddresses.WorkAddress.StateOrProvince);
+                        line += field(contact.PhysicalAddresses.WorkAddress.PostalCode);
+                        line += field(contact.PhysicalAddresses.WorkAddress.Country);
+                    }
+                } catch {
+                    for (int i = 0; i < 4; i++) line += emptyField;
+                }
+
+                // Home address
+                try {
+                    if (contact.PhysicalAddresses.HomeAddress != null)
+                        line += field(contact.PhysicalAddresses.HomeAddress.Street);
+                } catch {
+                    line += emptyField;
+                }
+                line += new string(separator, 2);
+                try {
+                    if (contact.PhysicalAddresses.HomeAddress != null) {
+                        line += field(contact.PhysicalAddresses.HomeAddress.City);
+                        line += field(contact.PhysicalAddresses.HomeAddress.StateOrProvince);
+                        line += field(contact.PhysicalAddresses.HomeAddress.PostalCode);
+                        line += field(contact.PhysicalAddresses.HomeAddress.Country);
+                    }
+                } catch {
+                    for (int i = 0; i < 4; i++) line += emptyField;
+                }
+
+                // Other address
+                try {
+                    if (contact.PhysicalAddresses.OtherAddress != null) {
+                        line += field(contact.PhysicalAddresses.OtherAddress.City);
+                        line += field(contact.PhysicalAddresses.OtherAddress.StateOrProvince);
+                        line += field(contact.PhysicalAddresses.OtherAddress.PostalCode);
+                        line += field(contact.PhysicalAddresses.OtherAddress.Country);
+                    }
+                } catch {
+                    for (int i = 0; i < 4; i++) line += emptyField;
+                }
+                line += new string(separator, 4);
+
+                // Phone and fax numbers
+                try {
+                    if (contact.ElectronicAddresses.BusinessFax != null)
+                        line += field(contact.ElectronicAddresses.BusinessFax.FaxNumber);
+                } catch {
+                    line += emptyField;
+                }
+                try {
+                    if (contact.Telephones.BusinessTelephoneNumber != null)
+                        line += field(contact.Telephones.BusinessTelephoneNumber);
+                } catch {
+                    line += emptyField;
+                }
+                try {
+                    if (contact.Telephones.Business2TelephoneNumber != null)
+                        line += field(contact.Telephones.Business2TelephoneNumber);
+                } catch {
+                    line += emptyField;
+                }
+                try { line += field(contact.Telephones.CallbackTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.CarTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.CompanyMainTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.ElectronicAddresses.HomeFax); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.HomeTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.Home2TelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.IsdnNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.MobileTelephoneNumber); } catch { line += emptyField; }
+                line += separator.ToString();
+                try { line += field(contact.Telephones.OtherTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.PagerTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.PrimaryTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.RadioTelephoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.TtyTddPhoneNumber); } catch { line += emptyField; }
+                try { line += field(contact.Telephones.TelexNumber); } catch { line += emptyField; }
+
+                line += field("");
+                line += field(Constants.CSV_DEFAULT_DATE);
+                line += new string(separator, 2);
+                line += field(Constants.CSV_DEFAULT_DATE);
+                line += new string(separator, 4);
+
+                // E-mail addresses
+                try {
+                    if (contact.ElectronicAddresses.Email1 != null)
+                        line += field(contact.ElectronicAddresses.Email1.EmailAddress);
+                } catch {
+                    line += emptyField;
+                }
+                line += field(Constants.CSV_EMAIL_TYPE);
+                try {
+                    if (contact.ElectronicAddresses.Email1 != null)
+                        line += field(contact.ElectronicAddresses.Email1.DisplayName);
+                } catch {
+                    line += emptyField;
+                }
+                try {
+                    if (contact.ElectronicAddresses.Email2 != null)
+                        line += field(contact.ElectronicAddresses.Email2.EmailAddress);
+                } catch {
+                    line += emptyField;
+                }
+                line += field(Constants.CSV_EMAIL_TYPE);
+                try {
+                    if (contact.ElectronicAddresses.Email2 != null)
+                        line += field(contact.ElectronicAddresses.Email2.DisplayName);
+                } catch {
+                    line += emptyField;
+                }
+                try {
+                    if (contact.ElectronicAddresses.Email3 != null)
+                        line += field(contact.ElectronicAddresses.Email3.EmailAddress);
+                } catch {
+                    line += emptyField;
+                }
+                line += field(Constants.CSV_EMAIL_TYPE);
+                try {
+                    if (contact.ElectronicAddresses.Email3 != null)
+                        line += field(contact.ElectronicAddresses.Email3.DisplayName);
+                } catch {
+                    line += emptyField;
+                }
+
+                // Personal details
+                try { line += field(contact.PersonalInfo.Gender); } catch { line += emptyField; }
+                line += new string(separator, 10);
+                try { line += field(contact.PersonalInfo.Notes); } catch { line += emptyField; }
+                line += new string(separator, 3);
+                line += field(Constants.CSV_DEFAULT_PRIORITY);
+                try { line += field(contact.OtherFields.Private); } catch { line += emptyField; }
+                line += new string(separator, 2);
+                line += field(Constants.CSV_DEFAULT_PRIORITY);
+                try { line += field(contact.PersonalInfo.SpouseName); } catch { line += emptyField; }
+            } catch {
+            }
+            return line;
+        }
+    }
+}
