@@ -15,11 +15,7 @@ using System.Reflection.Emit;
 using System.Diagnostics;
 
 using System.Drawing.Drawing2D;
-using FolkerKinzel.VCards;
 
-using Syncfusion.Pdf;
-using Syncfusion.Pdf.Parsing;
-using Syncfusion.Pdf.Exporting;
 
 using EmbeddedResources;
 
@@ -50,14 +46,14 @@ namespace DOCXMigrator
                 FolderSelect.FolderSelectDialog folderSelectDialog = new FolderSelect.FolderSelectDialog();
                 if (folderSelectDialog.ShowDialog(Handle))
                 {
-                    m_Source.Text = folderSelectDialog.FileName;
+                    licenseFilePath.Text = folderSelectDialog.FileName;
                     m_bReadDisk = false;
                     strSourceDirectory = folderSelectDialog.FileName;
                 }
             }
             catch
             {
-                m_transferredFromTestPlatform.Visible = false;
+                pdfRadio.Visible = false;
             }
         }
         private void OnFormLoad(System.Object sender, EventArgs e)
@@ -171,11 +167,11 @@ namespace DOCXMigrator
             try
             {
                 //Resize	
-                int width = treeView2.ClientSize.Width;
+                int width = saveAttachmentTreeView.ClientSize.Width;
                 if (e.Node.Nodes != null)
                     foreach (System.Windows.Forms.TreeNode treeNode in e.Node.Nodes)
                         width = System.Math.Max(width, treeNode.Bounds.Right);
-                treeView2.ClientSize = new System.Drawing.Size(width, treeView2.ClientSize.Height);
+                saveAttachmentTreeView.ClientSize = new System.Drawing.Size(width, saveAttachmentTreeView.ClientSize.Height);
 
             }
             catch
@@ -344,72 +340,73 @@ namespace DOCXMigrator
         }
 
         /// <summary>
-        /// Rebuilds the save and option controls for the selected m_comboBox1 entry. Everything
+        /// Rebuilds the save and option controls for the selected formatComboBox entry. Everything
         /// optional is hidden first, and then each branch shows only what it needs.
         /// </summary>
         private void ResetMigrationForm(System.Object sender, EventArgs e)
         {
-            itemSave.Text = "";
-            m_SourceFolderButton.Enabled = true;
-            m_ReadDisk.Checked = false;
-            m_OptionalExportCheck.Visible = false;
-            m_OptionalExportLabel.Visible = false;
-            m_OptionalExportBtn.Visible = false;
-            dropdown_IncludeBodyOptions.Visible = false;
-            label3.Visible = false;
-            m_sIndex = m_comboBox1.SelectedIndex;
+            attachmentFileName.Text = "";
+            deleteLicenseEmailButton.Enabled = true;
+            safeModeParentCheckbox.Checked = false;
+            activateLicenseCheckbox.Visible = false;
+            licenseFileHelpText.Visible = false;
+            licensePageLicenseLabel.Visible = false;
+            activationCodeTextBox.Visible = false;
+            fileTypeLabel.Visible = false;
+            preferredFormatIndex = formatComboBox.SelectedIndex;
 
             // Entry 0 saves to a single file. The default path is Desktop, then a separator, then
             // a prefix plus a timestamp in the resource format, then an extension. The save dialog
             // is seeded with the same name and folder.
-            if (m_sIndex == 0)
+            if (preferredFormatIndex == 0)
             {
-                label4.Visible = true;
-                itemSave.Visible = true;
-                m_SourceFolderButton.Visible = true;
-                m_calButton.Visible = false;
-                m_calLabel.Visible = false;
-                m_EmailLabel.Visible = false;
-                m_EmailTextBox.Visible = false;
-                m_ReadDisk.Visible = false;
-                itemSave.Text = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                saveFileDialog1.InitialDirectory = itemSave.Text;
-                m_KeepModified = ResourceStrings.ReadInternedString(2880);
+                attachmentFileNameLabel.Visible = true;
+                attachmentFileName.Visible = true;
+                deleteLicenseEmailButton.Visible = true;
+                licensePageEmailLabel.Visible = false;
+                licenseActivationCodeHelpText.Visible = false;
+                attachmentNameLabel.Visible = false;
+                userNameTextBox.Visible = false;
+                safeModeParentCheckbox.Visible = false;
+                attachmentFileName.Text = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                selectPSTFile.InitialDirectory = attachmentFileName.Text;
+                strOutputPath = ResourceStrings.ReadInternedString(2880);
                 DateTime local = DateTime.Now;
                 string suffix = local.ToString(ResourceStrings.ReadInternedString(3158));
                 string strFileName = ResourceStrings.ReadInternedString(8986) + suffix;
 
-                saveFileDialog1.FileName = strFileName;
-                saveFileDialog1.Filter = ResourceStrings.ReadInternedString(8722);
-                itemSave.Text = itemSave.Text + ResourceStrings.ReadInternedString(3155) + strFileName + ResourceStrings.ReadInternedString(9009);
+                selectPSTFile.FileName = strFileName;
+                selectPSTFile.Filter = ResourceStrings.ReadInternedString(8722);
+                attachmentFileName.Text = attachmentFileName.Text + ResourceStrings.ReadInternedString(3155) + strFileName + ResourceStrings.ReadInternedString(9009);
             }
             else
             {
-                m_FormatComboBox.Enabled = true;
-                label4.Visible = true;
-                itemSave.Visible = true;
-                m_SourceFolderButton.Visible = true;
+                pdfOptions.Enabled = true;
+                attachmentFileNameLabel.Visible = true;
+                attachmentFileName.Visible = true;
+                deleteLicenseEmailButton.Visible = true;
 
-                m_calButton.Visible = false;
-                m_calLabel.Visible = false;
-                m_EmailLabel.Visible = false;
-                m_EmailTextBox.Visible = false;
+                licensePageEmailLabel.Visible = false;
+                licenseActivationCodeHelpText.Visible = false;
+                attachmentNameLabel.Visible = false;
+                userNameTextBox.Visible = false;
+                safeModeParentCheckbox.Visible = true;
 
                 // The output goes beside the source folder. For example, "C:\Cards\In" gives
                 // "C:\Cards". A path with no backslash is used whole.
-                if (m_ReadDisk.Checked)
+                if (safeModeParentCheckbox.Checked)
                 {
                     int ind = strSourceDirectory.ToString().LastIndexOf('\\');
 
                     if (ind != -1)
                     {
-                        itemSave.Text = strSourceDirectory.Substring(0, ind);
+                        attachmentFileName.Text = strSourceDirectory.Substring(0, ind);
                     }
                     else
-                        itemSave.Text = strSourceDirectory;
+                        attachmentFileName.Text = strSourceDirectory;
 
-                    m_KeepModified = ResourceStrings.ReadInternedString(2863);
-                    m_SourceFolderButton.Enabled = false;
+                    strOutputPath = ResourceStrings.ReadInternedString(2863);
+                    deleteLicenseEmailButton.Enabled = false;
                 }
                 else
                 {
@@ -420,21 +417,21 @@ namespace DOCXMigrator
 
                     string strDefaultSaveDir = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     strDefaultSaveDir = strDefaultSaveDir + ResourceStrings.ReadInternedString(9018) + suffix;
-                    itemSave.Text = strDefaultSaveDir;
-                    m_KeepModified = ResourceStrings.ReadInternedString(2863);
+                    attachmentFileName.Text = strDefaultSaveDir;
+                    strOutputPath = ResourceStrings.ReadInternedString(2863);
                 }
-                if (m_sIndex == 1)
+                if (preferredFormatIndex == 1)
                 {
-                    label3.Visible = true;
+                    fileTypeLabel.Visible = true;
                 }
-                else if (m_sIndex == 12)
+                else if (preferredFormatIndex == 12)
                 {
-                    m_OptionalExportCheck.Checked = true;
-                    m_OptionalExportCheck.Visible = true;
-                    m_OptionalExportLabel.Visible = true;
-                    m_OptionalExportBtn.Visible = true;
-                    dropdown_IncludeBodyOptions.Visible = true;
-                    dropdown_IncludeBodyOptions.Text = ResourceStrings.ReadInternedString(4029);
+                    activateLicenseCheckbox.Checked = true;
+                    activateLicenseCheckbox.Visible = true;
+                    licenseFileHelpText.Visible = true;
+                    licensePageLicenseLabel.Visible = true;
+                    activationCodeTextBox.Visible = true;
+                    activationCodeTextBox.Text = ResourceStrings.ReadInternedString(4029);
 
                 }
 
@@ -448,7 +445,7 @@ namespace DOCXMigrator
         /// </summary>
         private void OnFormatSelectionChanged(System.Object sender, EventArgs e)
         {
-            m_zIndex = m_FormatComboBox.SelectedIndex;
+            m_zIndex = pdfOptions.SelectedIndex;
         }
 
         /// <summary>
@@ -460,21 +457,21 @@ namespace DOCXMigrator
         {
             try
             {
-                if (!m_progressPanel.InvokeRequired)
+                if (!activationNoteContainer.InvokeRequired)
                 {
-                    m_progressBar.Visible = true;
-                    m_ExportedLabel.Visible = true;
+                    licenseActivationProgressBar.Visible = true;
+                    statusHintLabel.Visible = true;
                     // Zero and negative codes are status signals, not positions, so they never
                     // move the bar. A value outside the bar's range throws, and the catch swallows
                     // it.
                     if (n >0)
                     {
-                        m_progressBar.Value = n;
+                        licenseActivationProgressBar.Value = n;
                     }
                 }
                 else
                 {
-                    UpdateProgressDelegate handler = new UpdateProgressDelegate(UpdateProgressDisplay);
+                    ProgressHandler handler = new ProgressHandler(UpdateProgressDisplay);
                     Object[] objArray = { n };
                     object result = Invoke(handler, objArray);
                 }
@@ -485,9 +482,9 @@ namespace DOCXMigrator
             }
             try
             {
-                if (m_ExportedLabel.InvokeRequired)
+                if (statusHintLabel.InvokeRequired)
                 {
-                    UpdateProgressDelegate handler = new UpdateProgressDelegate(UpdateProgressDisplay);
+                    ProgressHandler handler = new ProgressHandler(UpdateProgressDisplay);
                     Object[] objArray = { n };
                     object result = Invoke(handler, objArray);
                 }
@@ -495,27 +492,27 @@ namespace DOCXMigrator
                 {
                     if (n == -1)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9043);
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9043);
                     }
                     else if (n == 0)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9102);
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9102);
                     }
                     else if (n == 1)
                     {
-                        m_ExportedLabel.Visible = true;
+                        statusHintLabel.Visible = true;
                         string strS = string.Empty;
                         strS = strS + mystrExtension + ResourceStrings.ReadInternedString(9151) + n.ToString() + ResourceStrings.ReadInternedString(9158);
-                        m_ExportedLabel.Text = strS;
+                        statusHintLabel.Text = strS;
                     }
                     else if (n != -2)
                     {
-                        m_ExportedLabel.Visible = true;
+                        statusHintLabel.Visible = true;
                         string strS = string.Empty;
                         strS = strS + mystrExtension + ResourceStrings.ReadInternedString(9151) + n.ToString() + ResourceStrings.ReadInternedString(9189);
-                        m_ExportedLabel.Text = strS;
+                        statusHintLabel.Text = strS;
                     }
                 }
             }
@@ -532,30 +529,30 @@ namespace DOCXMigrator
         {
             try
             {
-                if (!m_progressPanel.InvokeRequired)
+                if (!activationNoteContainer.InvokeRequired)
                 {
 
                     if (n == -1)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9222);
-                        m_progressBar.Visible = false;
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9222);
+                        licenseActivationProgressBar.Visible = false;
 
                     }
                     else if (n == -2)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9301);
-                        m_progressBar.Visible = false;
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9301);
+                        licenseActivationProgressBar.Visible = false;
 
                     }
                     else
                     {
-                        m_progressBar.Visible = true;
-                        m_ExportedLabel.Visible = true;
+                        licenseActivationProgressBar.Visible = true;
+                        statusHintLabel.Visible = true;
                         if (n > 0)
                         {
-                            m_progressBar.Value = n;
+                            licenseActivationProgressBar.Value = n;
                         }
                     }
                 }
@@ -572,7 +569,7 @@ namespace DOCXMigrator
             }
             try
             {
-                if (m_ExportedLabel.InvokeRequired)
+                if (statusHintLabel.InvokeRequired)
                 {
                     ProgressHandler handler = new ProgressHandler(UpdateStatusDisplay);
                     Object[] objArray = { n };
@@ -582,36 +579,36 @@ namespace DOCXMigrator
                 {
                     if (n == -1)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9222);
-                        m_progressBar.Visible = false;
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9222);
+                        licenseActivationProgressBar.Visible = false;
 
                     }
                     else if (n == -2)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9301);
-                        m_progressBar.Visible = false;
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9301);
+                        licenseActivationProgressBar.Visible = false;
 
                     }
                     else if (n == 0)
                     {
-                        m_ExportedLabel.Visible = true;
-                        m_ExportedLabel.Text = ResourceStrings.ReadInternedString(9102);
+                        statusHintLabel.Visible = true;
+                        statusHintLabel.Text = ResourceStrings.ReadInternedString(9102);
                     }
                     else if (n == 1)
                     {
-                        m_ExportedLabel.Visible = true;
+                        statusHintLabel.Visible = true;
                         string strS = string.Empty;
                         strS = strS + ResourceStrings.ReadInternedString(9376) + ResourceStrings.ReadInternedString(9423);
-                        m_ExportedLabel.Text = strS;
+                        statusHintLabel.Text = strS;
                     }
                     else if (n > 1)
                     {
-                        m_ExportedLabel.Visible = true;
+                        statusHintLabel.Visible = true;
                         string strS = string.Empty;
                         strS = strS + ResourceStrings.ReadInternedString(9438) + n.ToString() + ResourceStrings.ReadInternedString(9487);
-                        m_ExportedLabel.Text = strS;
+                        statusHintLabel.Text = strS;
                     }
                 }
             }

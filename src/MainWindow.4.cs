@@ -45,24 +45,24 @@ namespace DOCXMigrator
 		{
 			try
 			{
-				if(!c481475bcd5af069a7f84e086428d2649.InvokeRequired)
+				if(!activationNoteContainer.InvokeRequired)
 				{
 					// Botão "Convert"
-					c5fc4df2f3a647dac3cd3a52288bf3297.Enabled = true;
+					convertButton.Enabled = true;
 					
 					// Barra de progresso e animação
-					c6214c0e006d243ceae54b12fa841afee.Visible = false;
-					cf75e95967babad4efb9b15b3d9b172df.Visible = false; 
+					licenseActivationProgressBar.Visible = false;
+					subscribeProgressBar.Visible = false; 
 
-					c5fc4df2f3a647dac3cd3a52288bf3297.Text = StringResources.StrConvert;
-					c6d9b3d5dfaf89a2518e62c83dd20f305 = false;
+					convertButton.Text = StringResources.StrConvert;
+					m_bCancelConverion = false;
 					
 					// Habilita os controles de entrada
-					cfda80a8aa1d94bd2ec9c2141b4941001.Enabled = true;
-					c125f196441106917c92ef3bce891431a = 0;
-					cac926baf29ab85d7ea7205bb1810dbd7.Enabled = true;
-					c8f51ea5c363b54c9492ca9baf5ef7f1d.Enabled = true;
-					cac926baf29ab85d7ea7205bb1810dbd7.Text = string.Empty;
+					formatComboBox.Enabled = true;
+					iTotalConversions = 0;
+					attachmentFileName.Enabled = true;
+					deleteLicenseEmailButton.Enabled = true;
+					attachmentFileName.Text = string.Empty;
 				}
 				else
 				{
@@ -76,13 +76,13 @@ namespace DOCXMigrator
 		/// <summary> 
 		/// evento de clique para escolher o destino da conversão
 		/// </summary>
-		private void m_cmdOK_Click(object sender, System.EventArgs e)
+		private void deleteLicenseEmailButton_Click(object sender, System.EventArgs e)
 		{
-			if (c4ae790e8255d5295ba8431d306b72b47 != 0
-				|| (c5471537cec6d93be0a524ff416bcb2f5.Checked && c5471537cec6d93be0a524ff416bcb2f5.Visible)
-				|| (c900cca0a4bc74616e2b2c386c0989719.Checked && c900cca0a4bc74616e2b2c386c0989719.Visible))
+			if (preferredFormatIndex != 0
+				|| (activateLicenseCheckbox.Checked && activateLicenseCheckbox.Visible)
+				|| (activateLicenseCheckbox.Checked && activateLicenseCheckbox.Visible))
 			{
-				FolderBrowserDialog dlg = c73e97a8e1b1238bb630c96f7a0f73670;
+				FolderBrowserDialog dlg = folderBrowserDialog;
 				if(dlg.ShowDialog() == DialogResult.OK)
 				{
 					DateTime currentTime	= DateTime.Now;
@@ -91,22 +91,22 @@ namespace DOCXMigrator
 					string folderWithTimeStamp = dlg.SelectedPath;
 					folderWithTimeStamp = folderWithTimeStamp + StringResources.DirectorySeparatorChar + strCurTime;
 					DirectoryInfo di = System.IO.Directory.CreateDirectory(folderWithTimeStamp);
-					cac926baf29ab85d7ea7205bb1810dbd7.Text = folderWithTimeStamp;
-					this.c07a64c874fe6cfbc786fca05f5294722 = StringResources.NoSender;
+					attachmentFileName.Text = folderWithTimeStamp;
+					this.strOutputPath = StringResources.NoSender;
 				}
 			}
-			else if (c4ae790e8255d5295ba8431d306b72b47 == 0)
+			else if (preferredFormatIndex == 0)
 			{
 				DateTime currentTime	= DateTime.Now;
 				string	timeFormat		= "HHmmss";
 				string	strCurTime		= currentTime.ToString(timeFormat);
 				string	strFileName		= StringResources.OutlookPSTFile + strCurTime;
 
-				c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName = strFileName;
-				if(c593d3d77c26ee7df73c0f3f9d7ea7a8d.ShowDialog() == DialogResult.OK)
+				selectPSTFile.FileName = strFileName;
+				if(selectPSTFile.ShowDialog() == DialogResult.OK)
 				{
-					cac926baf29ab85d7ea7205bb1810dbd7.Text = c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName;
-					this.c07a64c874fe6cfbc786fca05f5294722 = StringResources.UnidentifiedSender;
+					attachmentFileName.Text = selectPSTFile.FileName;
+					this.strOutputPath = StringResources.UnidentifiedSender;
 				}
 			}
 		}
@@ -116,25 +116,25 @@ namespace DOCXMigrator
 		/// </summary>
 		private bool InitializeSettings()
 		{
-			c562790067c2e2bc649da084eafecf2d5 = 0;
-			c1e7fafea38c18eb0758d01d49286371c.SelectedIndex = 0;
-			cfda80a8aa1d94bd2ec9c2141b4941001.SelectedIndex = 0;
-			c4ae790e8255d5295ba8431d306b72b47 = 0;
-			cac926baf29ab85d7ea7205bb1810dbd7.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-			c593d3d77c26ee7df73c0f3f9d7ea7a8d.InitialDirectory = cac926baf29ab85d7ea7205bb1810dbd7.Text;
-			c07a64c874fe6cfbc786fca05f5294722 = StringResources.UnidentifiedSender;
+			m_zIndex = 0;
+			pdfOptions.SelectedIndex = 0;
+			formatComboBox.SelectedIndex = 0;
+			preferredFormatIndex = 0;
+			attachmentFileName.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+			selectPSTFile.InitialDirectory = attachmentFileName.Text;
+			strOutputPath = StringResources.UnidentifiedSender;
 
 			string strCurTime = DateTime.Now.ToString(StringResources.DefaultFileTimeFormat);
 			string strFileName = StringResources.DefaultPstFileName + strCurTime;
-			c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName = strFileName;
-			cac926baf29ab85d7ea7205bb1810dbd7.Text = cac926baf29ab85d7ea7205bb1810dbd7.Text + StringResources.PathSeparator + strFileName + StringResources.PstExtension;
+			selectPSTFile.FileName = strFileName;
+			attachmentFileName.Text = attachmentFileName.Text + StringResources.PathSeparator + strFileName + StringResources.PstExtension;
 
 			// remove os formatos de destino extras da lista
 			if (!caa8106050ced28aee087f1a61ba58d2b)
 			{
 				for (int i = 0; i < 7; i++)
 				{
-					cfda80a8aa1d94bd2ec9c2141b4941001.Items.RemoveAt(5);
+					formatComboBox.Items.RemoveAt(5);
 				}
 			}
 			return true;
@@ -170,24 +170,24 @@ namespace DOCXMigrator
 		{
 			try
 			{
-				string strLogDirectory = Path.GetDirectoryName(cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim());
+				string strLogDirectory = Path.GetDirectoryName(attachmentFileName.Text.Trim());
 				StartErrorReport(strLogDirectory, StringResources.PstFormatName);
-				AddLogMessage(string.Format(StringResources.FilesFoundFormat, srcMboxFiles.Count));
+				createReportLine(string.Format(StringResources.FilesFoundFormat, srcMboxFiles.Count));
 
-				PersonalStorage pst = PersonalStorage.Create(cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim(), FileFormatVersion.Unicode);
-				pst.Store.ChangeDisplayName(c593d3d77c26ee7df73c0f3f9d7ea7a8d.FileName);
+				PersonalStorage pst = PersonalStorage.Create(attachmentFileName.Text.Trim(), FileFormatVersion.Unicode);
+				pst.Store.ChangeDisplayName(selectPSTFile.FileName);
 				int iSourceLength = strSourceDirectory.Length;
 
 				for (int iFile = 0; iFile < srcMboxFiles.Count; iFile++)
 				{
-					if (c6d9b3d5dfaf89a2518e62c83dd20f305)
+					if (m_bCancelConverion)
 					{
-						AddLogMessage(StringResources.MigrationStoppedByUser);
+						createReportLine(StringResources.MigrationStoppedByUser);
 						break;
 					}
-					if (c9d1a10340a9fa5aa90261eac781edbb6 && c125f196441106917c92ef3bce891431a >= 5)
+					if (m_bIsDemoVersion && iTotalConversions >= 5)
 					{
-						AddLogMessage(StringResources.MigrationLimitReached);
+						createReportLine(StringResources.MigrationLimitReached);
 						break;
 					}
 
@@ -197,16 +197,16 @@ namespace DOCXMigrator
 					if (iIndex != -1)
 					{
 						strFileName = strFilePath.Substring(iIndex + 1);
-						cf48368bd11f9218f86f30dbea69ba805 = strFilePath.Substring(0, iIndex);
+						strPrivateMBOXRootFolder = strFilePath.Substring(0, iIndex);
 
 						// abrevia o diretório para exibição
-						string strDisplayDirectory = cf48368bd11f9218f86f30dbea69ba805;
+						string strDisplayDirectory = strPrivateMBOXRootFolder;
 						if (strDisplayDirectory.Length > 40)
 						{
 							strDisplayDirectory = strDisplayDirectory.Remove(0, strDisplayDirectory.Length - 40);
 							strDisplayDirectory = StringResources.Ellipsis + strDisplayDirectory;
 						}
-						cf48368bd11f9218f86f30dbea69ba805 = strDisplayDirectory;
+						strPrivateMBOXRootFolder = strDisplayDirectory;
 
 						iIndex = strFileName.LastIndexOf('.');
 						if (iIndex != -1)
@@ -256,7 +256,7 @@ namespace DOCXMigrator
 							}
 						}
 
-						AddLogMessage(string.Format(StringResources.ProcessingFileFormat, iFile + 1, srcMboxFiles.Count, strFileName));
+						createReportLine(string.Format(StringResources.ProcessingFileFormat, iFile + 1, srcMboxFiles.Count, strFileName));
 						ReadFolderStructure(iFile, 0, folder, "", strFilePath, "");
 					}
 					catch (Exception ex)
@@ -267,27 +267,27 @@ namespace DOCXMigrator
 				pst.Dispose();
 
 				string strMessage;
-				if (c6d9b3d5dfaf89a2518e62c83dd20f305)
+				if (m_bCancelConverion)
 					strMessage = StringResources.MigrationCancelled;
 				else
 					strMessage = StringResources.MigrationCompleted;
-				strMessage = strMessage + StringResources.OutputFileLabel + cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim();
+				strMessage = strMessage + StringResources.OutputFileLabel + attachmentFileName.Text.Trim();
 
 				string strOutputDirectory = string.Empty;
-				int iSlash = cac926baf29ab85d7ea7205bb1810dbd7.Text.LastIndexOf('\\');
+				int iSlash = attachmentFileName.Text.LastIndexOf('\\');
 				if (iSlash != -1)
 				{
-					strOutputDirectory = cac926baf29ab85d7ea7205bb1810dbd7.Text.Remove(iSlash + 1);
+					strOutputDirectory = attachmentFileName.Text.Remove(iSlash + 1);
 				}
 
-				SaveErrorReport(c6d9b3d5dfaf89a2518e62c83dd20f305);
-				AddLogMessage(StringResources.ErrorLogLabel + c851b8457744da6036d3a8f5cddf83a96);
+				SaveErrorReport(m_bCancelConverion);
+				createReportLine(StringResources.ErrorLogLabel + c851b8457744da6036d3a8f5cddf83a96);
 				SetFormSatus();
-				DialogResult result = TopMostMessageBox.Show(strMessage, c296427c0c958cef9be363755fdb05465);
-				if (c9d1a10340a9fa5aa90261eac781edbb6)
+				DialogResult result = TopMostMessageBox.Show(strMessage, title);
+				if (m_bIsDemoVersion)
 				{
 					strMessage = StringResources.LimitedVersionMessage;
-					result = TopMostMessageBox.Show(strMessage, c296427c0c958cef9be363755fdb05465);
+					result = TopMostMessageBox.Show(strMessage, title);
 				}
 				if (Directory.Exists(strOutputDirectory))
 				{
@@ -295,7 +295,7 @@ namespace DOCXMigrator
 				}
 				try
 				{
-					Process.Start(GetFileToOpen(cac926baf29ab85d7ea7205bb1810dbd7.Text.Trim()));
+					Process.Start(GetFileToOpen(attachmentFileName.Text.Trim()));
 				}
 				catch
 				{
@@ -305,7 +305,7 @@ namespace DOCXMigrator
 			{
 				WriteErrorEntry(StringResources.GeneralErrorSource, StringResources.PstFormatName, ex.Message, "");
 				SaveErrorReport(true);
-				ShowCustomWindow(ex.Message, c296427c0c958cef9be363755fdb05465, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				ShowCustomWindow(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				SetFormSatus();
 			}
 		}

@@ -26,6 +26,16 @@ namespace DOCXMigrator {
             StringBuilder stringBuilder = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
         }
 
+        private void WriteErrorEntry(string inputPath, string format, string error, string outputPath) {
+            createUnsupportedReportHeader(inputPath, format, outputPath, error);
+        }
+
+        // Closes the report of a run that was stopped or failed, or of one that went through, and shows that end.
+        private void SaveErrorReport(bool stoppedOrFailed) {
+            closeReport(!stoppedOrFailed);
+            UpdateStatusDisplay(stoppedOrFailed ? -2 : -1);
+        }
+
         private void createReportLine(string message) {
             StringBuilder stringBuilder = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_IS_CONVERTING, DateTime.Now, message));
         }

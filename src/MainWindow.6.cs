@@ -58,15 +58,15 @@ namespace DOCXMigrator
             {
                 string sMessage = GetMigrationString(preferredFormatIndex);
 
-                if (chkSetPassword.Checked && chkSetPassword.Visible)
+                if (activateLicenseCheckbox.Checked && activateLicenseCheckbox.Visible)
                     sMessage = APP_MESSAGES.MSG_CONVERTING_PDF_PWD;
-                else if (rbPDFSearchable.Checked && rbPDFSearchable.Visible)
+                else if (licenseKeyRadioButton.Checked && licenseKeyRadioButton.Visible)
                     sMessage = APP_MESSAGES.MSG_CONVERTING_PDF_IMG;
-                else if (rbPDFSearchableOCR.Checked && rbPDFSearchableOCR.Visible)
+                else if (emailLicenseRadioButton.Checked && emailLicenseRadioButton.Visible)
                     sMessage = APP_MESSAGES.MSG_CONVERTING_PDF_OCR;
 
-                SetOutputPath(txtOutput.Text, sMessage);
-                Print(string.Format(APP_MESSAGES.MSG_CONVERTING, sMessage, srcMboxFiles.Count));
+                StartErrorReport(attachmentFileName.Text, sMessage);
+                createReportLine(string.Format(APP_MESSAGES.MSG_CONVERTING, sMessage, srcMboxFiles.Count));
                 iTotalConversions = 0;
                 int srcDirLength = strSourceDirectory.Length;
                 string sPreviousDirectoryName = string.Empty;
@@ -79,13 +79,13 @@ namespace DOCXMigrator
                     {
                         if (m_bCancelConverion)
                         {
-                            Print(APP_MESSAGES.MSG_USER_CANCELLED);
+                            createReportLine(APP_MESSAGES.MSG_USER_CANCELLED);
                             break;
                         }
                         else if (m_bIsDemoVersion)
                             if (iTotalConversions >= 5)
                             {
-                                Print(APP_MESSAGES.MSG_DEMO_EXPIRED_CONTACT_SUPPORT);
+                                createReportLine(APP_MESSAGES.MSG_DEMO_EXPIRED_CONTACT_SUPPORT);
                                 break;
                             }
 
@@ -138,9 +138,9 @@ namespace DOCXMigrator
                         string outputFileNewPath = string.Empty;
                         int index1;
 
-                        if ((rbPDFSearchable.Checked && rbPDFSearchable.Visible) || rbPDFSearchableOCR.Checked)
+                        if ((licenseKeyRadioButton.Checked && licenseKeyRadioButton.Visible) || emailLicenseRadioButton.Checked)
                         {
-                            outputFileNewPath = this.txtOutput.Text;
+                            outputFileNewPath = this.attachmentFileName.Text;
                         }
                         else
                         {
@@ -152,7 +152,7 @@ namespace DOCXMigrator
                                 outputFileNewPath = strPath;
                                 try
                                 {
-                                    outputFileNewPath = this.txtOutput.Text + "\\" + outputFileNewPath;
+                                    outputFileNewPath = this.attachmentFileName.Text + "\\" + outputFileNewPath;
                                     if (!System.IO.Directory.Exists(outputFileNewPath))
                                     {
                                         DirectoryInfo di = Directory.CreateDirectory(outputFileNewPath);
@@ -162,7 +162,7 @@ namespace DOCXMigrator
                             }
                             else
                             {
-                                outputFileNewPath = this.txtOutput.Text;
+                                outputFileNewPath = this.attachmentFileName.Text;
                             }
                         }
 
@@ -207,13 +207,13 @@ namespace DOCXMigrator
                         }
                         else iNestedFolders = i;
 
-                        Print(string.Format(APP_MESSAGES.MSG_CONVERTING_FILEINFO, (i + 1), srcMboxFiles.Count, strFileName));
+                        createReportLine(string.Format(APP_MESSAGES.MSG_CONVERTING_FILEINFO, (i + 1), srcMboxFiles.Count, strFileName));
 
                         ReadFolderStructure(iNestedFolders, preferredFormatIndex, null, outputFileNewPath, strCurrentFolder, "");
                     }
                     catch (Exception exx)
                     {
-                        SetResults(srcMboxFiles[i].ToString(), sMessage, exx.Message, "");
+                        WriteErrorEntry(srcMboxFiles[i].ToString(), sMessage, exx.Message, "");
                     }
                 }
 
@@ -221,11 +221,11 @@ namespace DOCXMigrator
                 if (m_bCancelConverion) msg = APP_MESSAGES.MSG_GENERAL_ACTION_CANCELLED;
                 else msg = APP_MESSAGES.MSG_GENRAL_ACTION_DONE;
 
-                msg = msg + " " + txtOutput.Text.Trim();
-                sFinalMessage = txtOutput.Text;
+                msg = msg + " " + attachmentFileName.Text.Trim();
+                sFinalMessage = attachmentFileName.Text;
 
-                SetCancelStatus(m_bCancelConverion);
-                EndExportProcess();
+                SaveErrorReport(m_bCancelConverion);
+                SetFormSatus();
 
                 DialogResult res = DOCXMigrator.MainWindow.TopMostMessageBox.Show(msg, title);
                 if (m_bIsDemoVersion)
@@ -238,9 +238,9 @@ namespace DOCXMigrator
             }
             catch (Exception ex)
             {
-                SetResults(APP_MESSAGES.MSG_CONVERSION_ERROR, GetMigrationString(preferredFormatIndex), ex.Message, "");
-                SetCancelStatus(true);
-                DialogResult res = ShowMessageBox(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                WriteErrorEntry(APP_MESSAGES.MSG_CONVERSION_ERROR, GetMigrationString(preferredFormatIndex), ex.Message, "");
+                SaveErrorReport(true);
+                DialogResult res = ShowCustomWindow(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -255,7 +255,7 @@ namespace DOCXMigrator
             return strPath;
         }
 
-        private void MainWindow_Closing(object sender, FormClosingEventArgs e)
+        private void MainWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -268,7 +268,7 @@ namespace DOCXMigrator
                             if (thdStartConversion != null) thdStartConversion.Suspend();
                             string sMessage = STRING.TRL_TXT_004;
                             MessageBoxButtons oButtons = MessageBoxButtons.OK;
-                            DialogResult result = ShowMessageBox(sMessage, title, oButtons, MessageBoxIcon.Warning);
+                            DialogResult result = ShowCustomWindow(sMessage, title, oButtons, MessageBoxIcon.Warning);
 
                             if (thdStartConversion != null) thdStartConversion.Resume();
                             e.Cancel = true;
@@ -280,13 +280,13 @@ namespace DOCXMigrator
 
                 string msg = STRING.TRL_TXT_005;
                 MessageBoxButtons buttons = MessageBoxButtons.YesNo;
-                DialogResult res = ShowMessageBox(msg, title, buttons, MessageBoxIcon.Question);
+                DialogResult res = ShowCustomWindow(msg, title, buttons, MessageBoxIcon.Question);
 
                 if (res == DialogResult.Yes)
                 {
                     try
                     {
-                        Directory.Delete(strTempDirectory, true);
+                        Directory.Delete(tempDirectory, true);
                     }
                     catch { }
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
@@ -311,22 +311,22 @@ namespace DOCXMigrator
         {
         }
 
-        private void chkPickFolder_CheckedChanged(object sender, EventArgs e)
+        private void safeModeParentCheckbox_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkDestinationFolder.Visible)
+            if (safeModeParentCheckbox.Visible)
             {
-                if (chkDestinationFolder.Checked == true)
+                if (safeModeParentCheckbox.Checked == true)
                 {
                     int index2 = strSourceDirectory.ToString().LastIndexOf('\\');
                     if (index2 != -1)
                     {
-                        txtOutput.Text = strSourceDirectory.Substring(0, index2);
+                        attachmentFileName.Text = strSourceDirectory.Substring(0, index2);
                     }
                     else
-                        txtOutput.Text = strSourceDirectory;
+                        attachmentFileName.Text = strSourceDirectory;
 
                     strOutputPath = RESULT.TXT_BSELECT_DEF_FILE_PATH;
-                    btnBrowseOutFil.Enabled = false;
+                    deleteLicenseEmailButton.Enabled = false;
                 }
                 else
                 {
@@ -334,9 +334,9 @@ namespace DOCXMigrator
                     string path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     path = path + "\\" + timeStamp;
 
-                    txtOutput.Text = path;
+                    attachmentFileName.Text = path;
                     strOutputPath = RESULT.TXT_BSELECT_DEF_FILE_PATH;
-                    btnBrowseOutFil.Enabled = true;
+                    deleteLicenseEmailButton.Enabled = true;
                 }
             }
         }
@@ -363,15 +363,16 @@ namespace DOCXMigrator
             System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(STRING.WEBPAGE_URL));
         }
 
-        private void btnBrowse_Click(object sender, EventArgs e)
+        private void renameAttachmentCheckbox_Click(object sender, EventArgs e)
         {
             try
             {
-                System.Windows.Forms.DialogResult result = this.openFileDialog1.ShowDialog();
+                System.Windows.Forms.DialogResult result = this.openPSTFile.ShowDialog();
                 if (result != DialogResult.Cancel)
                 {
                     this.chkForSourceFiles = true;
-                    string[] chFiles = this.openFileDialog1.FileNames;
+                    string[] chFiles = this.openPSTFile.FileNames;
+                    chFiles = ToWindowsPaths(chFiles);
 
                     int iCount = chFiles.Length;
 
@@ -383,14 +384,14 @@ namespace DOCXMigrator
                         if (index != -1)
                         {
                             string strFilePath = chFiles[0].ToString().Substring(0, index);
-                            txtPath.Text = strFilePath;
+                            licenseFilePath.Text = strFilePath;
                         }
                     }
                 }
             }
             catch
             {
-                lblTootTip.Visible = false;
+                pdfRadio.Visible = false;
             }
         }
 
@@ -398,18 +399,18 @@ namespace DOCXMigrator
 
         public void Add1(TreeNode treeNodes, String strSource, int iImage, int yImage)
         {
-            this.lblTotalFolder.Text = strSource + " " + RESULT.TXT_TOTAL_DEF_FOLDERS;
-            if (tvPF.Nodes.Count == 0)
+            this.progressStatusLabel.Text = strSource + " " + RESULT.TXT_TOTAL_DEF_FOLDERS;
+            if (saveAttachmentTreeView.Nodes.Count == 0)
             {
-                this.treeNode = tvPF.Nodes.Add(strSource, strSource, iImage, yImage);
-                tvPF.SelectedNode = tvPF.Nodes[0];
-                bool b = tvPF.Focus();
+                this.treeNode = saveAttachmentTreeView.Nodes.Add(strSource, strSource, iImage, yImage);
+                saveAttachmentTreeView.SelectedNode = saveAttachmentTreeView.Nodes[0];
+                bool b = saveAttachmentTreeView.Focus();
             }
             else
             {
                 this.treeNode = treeNodes.Nodes.Add(strSource, strSource, iImage, yImage);
             }
-            tvPF.ExpandAll();
+            saveAttachmentTreeView.ExpandAll();
         }
 
         private void FillTreeView(string srcDirectory, TreeNode m_treeNodes)
@@ -418,6 +419,7 @@ namespace DOCXMigrator
             {
                 string path = string.Empty;
                 string[] mboxCollection = System.IO.Directory.GetFiles(srcDirectory, "*.pst", System.IO.SearchOption.TopDirectoryOnly);
+                mboxCollection = ToWindowsPaths(mboxCollection);
                 for (int i = 0; i < mboxCollection.Length; i++)
                 {
                     if (m_bCancelGettingFolder) break;
@@ -432,13 +434,14 @@ namespace DOCXMigrator
                             strFileName = path.ToString().Substring((index2 + 1));
                         }
 
-                        tvPF.Invoke(new Add(Add1), m_treeNodes, strFileName, 23, 23);
+                        saveAttachmentTreeView.Invoke(new Add(Add1), m_treeNodes, strFileName, 23, 23);
                         TreeNode newTreeNode = this.treeNode;
                     }
                 }
 
                 path = string.Empty;
                 string[] directoryCollection = System.IO.Directory.GetDirectories(srcDirectory, "*", System.IO.SearchOption.TopDirectoryOnly);
+                directoryCollection = ToWindowsPaths(directoryCollection);
                 for (int i = 0; i < directoryCollection.Length; i++)
                 {
                     if (m_bCancelGettingFolder) break;
@@ -470,7 +473,7 @@ namespace DOCXMigrator
 
                             if (bExists)
                             {
-                                tvPF.Invoke(new Add(Add1), m_treeNodes, strFileName, 2, 2);
+                                saveAttachmentTreeView.Invoke(new Add(Add1), m_treeNodes, strFileName, 2, 2);
                                 TreeNode newTreeNode = this.treeNode;
                                 FillTreeView(path, newTreeNode);
                             }
@@ -488,20 +491,21 @@ namespace DOCXMigrator
             {
                 if (this.chkForSourceFiles == false)
                 {
-                    tvPF.Invoke(new Add(Add1), null, System.Environment.MachineName, 0, 0);
+                    saveAttachmentTreeView.Invoke(new Add(Add1), null, System.Environment.MachineName, 0, 0);
                     TreeNode treeNodes = this.treeNode;
 
-                    tvPF.Invoke(new Add(Add1), treeNodes, strSourceDirectory, 2, 2);
+                    saveAttachmentTreeView.Invoke(new Add(Add1), treeNodes, strSourceDirectory, 2, 2);
                     treeNodes = this.treeNode;
 
-                    FillTreeView(txtPath.Text, treeNodes);
+                    FillTreeView(licenseFilePath.Text, treeNodes);
 
                     FillTreeCompleted();
                 }
                 else
                 {
                     string strFile = string.Empty;
-                    string[] chFiles = this.openFileDialog1.FileNames;
+                    string[] chFiles = this.openPSTFile.FileNames;
+                    chFiles = ToWindowsPaths(chFiles);
                     int count = chFiles.Length;
                     if (chFiles.Length > 0)
                     {
@@ -513,10 +517,10 @@ namespace DOCXMigrator
                             strPath = chFiles[0].ToString().Substring(0, (index + 1));
                             strSourceDirectory = chFiles[0].ToString().Substring(0, index);
 
-                            tvPF.Invoke(new Add(Add1), null, System.Environment.MachineName, 0, 0);
+                            saveAttachmentTreeView.Invoke(new Add(Add1), null, System.Environment.MachineName, 0, 0);
                             TreeNode treeNodes = this.treeNode;
 
-                            tvPF.Invoke(new Add(Add1), treeNodes, strSourceDirectory, 2, 2);
+                            saveAttachmentTreeView.Invoke(new Add(Add1), treeNodes, strSourceDirectory, 2, 2);
                             treeNodes = this.treeNode;
 
                             for (int i = 0; i < count; i++)
@@ -536,13 +540,13 @@ namespace DOCXMigrator
                                         strFileName = strFileName.Replace(".pst", "");
                                 }
 
-                                tvPF.Invoke(new Add(Add1), treeNodes, strFileName, 23, 23);
+                                saveAttachmentTreeView.Invoke(new Add(Add1), treeNodes, strFileName, 23, 23);
                             }
                         }
 
-                        openFileDialog1.FileName = chFiles[0];
+                        openPSTFile.FileName = chFiles[0];
 
-                        this.strEmailID = openFileDialog1.FileName;
+                        this.strEmailID = openPSTFile.FileName;
                         FillTreeCompleted();
                     }
                 }
@@ -557,32 +561,33 @@ namespace DOCXMigrator
         {
             try
             {
-                if (tvPF.InvokeRequired == false)
+                if (saveAttachmentTreeView.InvokeRequired == false)
                 {
-                    btnPictureBoxBackToProject.Visible = false;
+                    footerLeftButton.Visible = false;
+                    progressStatusLabel.Visible = false;
                     m_bCancelGettingFolder = false;
-                    lblTootTip.Visible = false;
+                    pdfRadio.Visible = false;
 
-                    tvPF.Sort();
-                    if (tvPF.Nodes.Count > 0)
+                    saveAttachmentTreeView.Sort();
+                    if (saveAttachmentTreeView.Nodes.Count > 0)
                     {
-                        strEmailID = tvPF.Nodes[0].FullPath;
+                        strEmailID = saveAttachmentTreeView.Nodes[0].FullPath;
 
-                        tvPF.ExpandAll();
-                        tvPF.SelectedNode = tvPF.Nodes[0];
-                        tvPF.Focus();
+                        saveAttachmentTreeView.ExpandAll();
+                        saveAttachmentTreeView.SelectedNode = saveAttachmentTreeView.Nodes[0];
+                        saveAttachmentTreeView.Focus();
                     }
                     else
                     {
                         strEmailID = strSourceDirectory;
 
-                        tvPF.ExpandAll();
-                        tvPF.Focus();
+                        saveAttachmentTreeView.ExpandAll();
+                        saveAttachmentTreeView.Focus();
                     }
                 }
                 else
                 {
-                    _FillTreeMethod tt = new _FillTreeMethod(FillTreeCompleted);
+                    _FillTree tt = new _FillTree(FillTreeCompleted);
                     this.Invoke(tt, new object[] { });
 
                 }
@@ -600,25 +605,25 @@ namespace DOCXMigrator
         }
 
 
-        private void chkBatchConversion_CheckedChanged(object sender, EventArgs e)
+        private void keepHeaderFooterCheckbox_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkBatchConversion.Checked)
+            if (keepHeaderFooterCheckbox.Checked)
             {
-                btnBrowse.Enabled = true;
-                txtBatchFolder.Enabled = true;
+                renameAttachmentCheckbox.Enabled = true;
+                licenseFilePath.Enabled = true;
             }
             else
             {
-                btnBrowse.Enabled = false;
-                txtBatchFolder.Enabled = false;
+                renameAttachmentCheckbox.Enabled = false;
+                licenseFilePath.Enabled = false;
             }
         }
 
-        private void button1_Click_4(object sender, EventArgs e)
+        private void footerLeftButton_Click(object sender, EventArgs e)
         {
             string msg = STRING.TRL_TXT_004;
             MessageBoxButtons buttons = MessageBoxButtons.YesNo;
-            DialogResult res = ShowMessageBox(msg, title, buttons, MessageBoxIcon.Question);
+            DialogResult res = ShowCustomWindow(msg, title, buttons, MessageBoxIcon.Question);
             if (res == DialogResult.Yes)
                 m_bCancelGettingFolder = true;
             else
@@ -631,7 +636,7 @@ namespace DOCXMigrator
             string path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             path = path + "\\" + timeStamp;
 
-            txtOutput.Text = path;
+            attachmentFileName.Text = path;
             strOutputPath = RESULT.TXT_BSELECT_DEF_FILE_PATH;
         }
 
@@ -641,15 +646,15 @@ namespace DOCXMigrator
             string path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             path = path + "\\" + timeStamp;
 
-            txtOutput.Text = path;
+            attachmentFileName.Text = path;
             strOutputPath = RESULT.TXT_BSELECT_DEF_FILE_PATH;
         }
 
         private void AddProjects()
         {
-            int iNodeIndex = tvPF.Nodes.Add(strOuputProject);
-            tvPF.Nodes[0].Expand();
-            tvPF.Nodes[0].Nodes[0].Expand();
+            int iNodeIndex = saveAttachmentTreeView.Nodes.Add(strOuputProject);
+            saveAttachmentTreeView.Nodes[0].Expand();
+            saveAttachmentTreeView.Nodes[0].Nodes[0].Expand();
         }
 
         public delegate void _FillTree();
