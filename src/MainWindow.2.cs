@@ -1230,6 +1230,7 @@ namespace DOCXMigrator
             // openPSTFile
             // 
             this.openPSTFile.FileName = "PSTNameHere";
+            this.openPSTFile.Multiselect = true;
             // 
             // openOutlookFile
             // 

@@ -317,6 +317,7 @@ namespace DOCXMigrator
                     }
                     else if (format == 5 && bContact)
                     {
+                        Directory.CreateDirectory(outputPath);
                         string strCsvFile = outputPath + "\\" + Path.GetFileNameWithoutExtension(sourceFile) + mystrExtension;
                         File.AppendAllText(strCsvFile, getOutlookCsvLine((MapiContact)message.ToMapiMessageItem()) + Environment.NewLine);
                     }

@@ -1,0 +1,108 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using Aspose.Email.Storage.Pst;
+using MimeKit;
+using Xunit;
+
+namespace DOCXMigrator.Tests
+{
+    /// <summary>
+    /// ReadFolderStructure as StartConversion and MigrateToPst call it, for one source file.
+    /// </summary>
+    public class ConversionTests
+    {
+        private readonly string folder = Samples.NewFolder();
+
+        private string[] Convert(int format, string source)
+        {
+            string output = Path.Combine(folder, "out");
+            using (Window window = new Window())
+            {
+                window.Set("tempDirectory", folder + "\\");
+                window.Call("ReadFolderStructure", 1, format, null, output, source, "");
+            }
+            return Directory.Exists(output) ? Directory.GetFiles(output, "*", SearchOption.AllDirectories).OrderBy(f => f).ToArray() : new string[0];
+        }
+
+        [Fact]
+        public void PstCopiesFoldersAndItemsUnderTheTarget()
+        {
+            string target = Path.Combine(folder, "target.pst");
+            using (Window window = new Window())
+            {
+                PersonalStorage pst = PersonalStorage.Create(target, FileFormatVersion.Unicode);
+                FolderInfo root = pst.CreatePredefinedFolder("mail", StandardIpmFolder.Journal);
+                window.Call("ReadFolderStructure", 0, 0, root, "", Samples.MailPst(folder), "");
+                pst.Dispose();
+            }
+            using (PersonalStorage pst = PersonalStorage.FromFile(target))
+            {
+                FolderInfo mail = pst.RootFolder.GetSubFolder("mail");
+                Assert.Equal(2, mail.GetSubFolder("Inbox").EnumerateMapiMessages().Count());
+                Assert.Single(mail.GetSubFolder("Sent").EnumerateMapiMessages());
+                Assert.Equal("IPM.Contact", mail.GetSubFolder("Contacts").EnumerateMapiMessages().Single().MessageClass);
+                Assert.Equal("Re: Hello", mail.GetSubFolder("Sent").EnumerateMapiMessages().Single().ToMailMessage().Subject);
+            }
+        }
+
+        [Fact]
+        public void PdfHoldsTheSubjectAndTheBody()
+        {
+            string[] files = Convert(1, Samples.MailPst(folder));
+            Assert.Equal(3, files.Length);
+            string pdf = files.Single(f => f.EndsWith("Hello.pdf") && !f.Contains("Re"));
+            iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
+            string page = Encoding.ASCII.GetString(reader.GetPageContent(1));
+            Assert.Contains("Hello", page);
+            Assert.Contains("Hi there.", page);
+            Assert.Contains("ann@example.com", page);
+        }
+
+        [Fact]
+        public void MsgIsAnOutlookMessageWithTheSubject()
+        {
+            string[] files = Convert(2, Samples.MailPst(folder));
+            Assert.Equal(3, files.Length);
+            using (MsgReader.Outlook.Storage.Message message = new MsgReader.Outlook.Storage.Message(files.Single(f => f.EndsWith(Path.Combine("Sent", "Re_ Hello.msg")))))
+                Assert.Equal("Re: Hello", message.Subject);
+        }
+
+        [Fact]
+        public void EmlKeepsTheFolderStructureHeadersAndBody()
+        {
+            string[] files = Convert(3, Samples.MailPst(folder));
+            Assert.Equal(new[] { "Inbox/Hello.eml", "Inbox/Plan_ Q1_Q2_.eml", "Sent/Re_ Hello.eml" },
+                files.Select(f => f.Substring(Path.Combine(folder, "out").Length + 1)));
+            MimeMessage message = MimeMessage.Load(files[0]);
+            Assert.Equal("Hello", message.Subject);
+            Assert.Equal("ann@example.com", message.From.Mailboxes.Single().Address);
+            Assert.Equal("Hi there.", message.TextBody.Trim());
+        }
+
+        [Fact]
+        public void HtmlShowsTheSubjectAndTheBody()
+        {
+            string[] files = Convert(4, Samples.MailPst(folder));
+            string html = File.ReadAllText(files[0]);
+            Assert.Contains("Hello", html);
+            Assert.Contains("Hi there.", html);
+        }
+
+        [Fact]
+        public void CsvHasOneRowPerContactWithNameEmailAndPhoneInTheirColumns()
+        {
+            string source = Samples.Pst(folder, "people.pst", "Contacts/ann.vcf", Samples.Contact,
+                "Contacts/bob.vcf", Samples.Contact.Replace("Ann", "Bob").Replace("ann@", "bob@"), "Inbox/hello.eml", Samples.Message("Hello", "Hi."));
+            string[] files = Convert(5, source);
+            string[] rows = File.ReadAllLines(Assert.Single(files));
+            Assert.Equal(2, rows.Length);
+            string[] columns = rows[1].Split(',');
+            Assert.Equal("\"Bob Lee\"", columns[1]);
+            Assert.Equal("\"Bob\"", columns[2]);
+            Assert.Equal("\"Lee\"", columns[4]);
+            Assert.Equal("\"555 0100\"", columns[33]);
+            Assert.Equal("\"bob@example.com\"", columns[59]);
+        }
+    }
+}
