@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -14,12 +15,19 @@ namespace DOCXMigrator.Tests
     {
         private readonly string folder = Samples.NewFolder();
 
-        private string[] Convert(int format, string source)
+        private string Output
         {
-            string output = Path.Combine(folder, "out");
+            get { return Path.Combine(folder, "out"); }
+        }
+
+        private string[] Convert(int format, string source, Action<Window> before = null)
+        {
+            string output = Output;
             using (Window window = new Window())
             {
                 window.Set("tempDirectory", folder + "\\");
+                if (before != null)
+                    before(window);
                 window.Call("ReadFolderStructure", 1, format, null, output, source, "");
             }
             return Directory.Exists(output) ? Directory.GetFiles(output, "*", SearchOption.AllDirectories).OrderBy(f => f).ToArray() : new string[0];
@@ -103,6 +111,57 @@ namespace DOCXMigrator.Tests
             Assert.Equal("\"Lee\"", columns[4]);
             Assert.Equal("\"555 0100\"", columns[33]);
             Assert.Equal("\"bob@example.com\"", columns[59]);
+        }
+    
+        [Fact]
+        public void TheLimitedVersionStopsAtFiveItems()
+        {
+            string source = Samples.Pst(folder, "many.pst", Enumerable.Range(1, 7)
+                .SelectMany(i => new[] { "Inbox/" + i + ".eml", Samples.Message("Message " + i, "Body.") }).ToArray());
+            Assert.Equal(5, Convert(3, source).Length);
+        }
+
+        [Fact]
+        public void StopLeavesTheRemainingItems()
+        {
+            string[] files = Convert(3, Samples.MailPst(folder), window => window.Set("m_bCancelConverion", true));
+            Assert.Empty(files);
+        }
+
+        [Fact]
+        public void NamesComeFromTheSubjectWithoutOverwritingAnother()
+        {
+            string source = Samples.Pst(folder, "names.pst", "Inbox/1.eml", Samples.Message("Same", "One."),
+                "Inbox/2.eml", Samples.Message("Same", "Two."), "Inbox/3.eml", Samples.Message("", "Three."),
+                "Inbox/4.eml", Samples.Message("a/b*c", "Four."));
+            string[] files = Convert(3, source);
+            Assert.Equal(new[] { "3.eml", "Same (1).eml", "Same.eml", "a_b_c.eml" }, files.Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
+            Assert.Equal("Two.", MimeMessage.Load(files.Single(f => f.EndsWith("Same (1).eml"))).TextBody.Trim());
+        }
+
+        [Fact]
+        public void TheReportListsTheSourcesReadTheOneThatCouldNotBeOpenedAndTheTotals()
+        {
+            string good = Samples.MailPst(folder);
+            string bad = Path.Combine(folder, "notes.pst");
+            File.WriteAllText(bad, "not a PST");
+            string report;
+            using (Window window = new Window())
+            {
+                window.Set("tempDirectory", folder + "\\");
+                window.Call("StartErrorReport", folder, "EML");
+                window.Call("ReadFolderStructure", 1, 3, null, Output, good, "");
+                window.Call("ReadFolderStructure", 2, 3, null, Output, bad, "");
+                window.Call("SaveErrorReport", false);
+                report = File.ReadAllText(window.Get<string>("c851b8457744da6036d3a8f5cddf83a96"));
+            }
+            Assert.Contains("Input: " + good, report);
+            Assert.Contains("Not converted: EML", report);
+            Assert.Contains("Input: " + bad, report);
+            Assert.Contains("Files read: 1", report);
+            Assert.Contains("Files not converted: 1", report);
+            Assert.Contains("Files in all: 2", report);
+            Assert.Contains("Status: Completed", report);
         }
     }
 }
