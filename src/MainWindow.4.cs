@@ -291,7 +291,8 @@ namespace DOCXMigrator
 				}
 				if (Directory.Exists(strOutputDirectory))
 				{
-					Process.Start(StringResources.FileExplorer, strOutputDirectory);
+					// Quoted and without a closing '\', the folder reaches Explorer as one argument.
+					Process.Start(StringResources.FileExplorer, "\"" + strOutputDirectory.TrimEnd('\\') + "\"");
 				}
 				try
 				{

@@ -234,7 +234,8 @@ namespace DOCXMigrator
                     res = DOCXMigrator.MainWindow.TopMostMessageBox.Show(msg, title);
                 }
                 if (System.IO.Directory.Exists(sFinalMessage))
-                    System.Diagnostics.Process.Start("Explorer.exe", sFinalMessage);
+                    // Quoted and without a closing '\', the folder reaches Explorer as one argument.
+                    System.Diagnostics.Process.Start("Explorer.exe", "\"" + sFinalMessage.TrimEnd('\\') + "\"");
             }
             catch (Exception ex)
             {
