@@ -8,7 +8,7 @@ namespace DOCXMigrator
         public const string StrConvert = "Convert";
         public const string StrStop = "Stop";
         public const string DirectorySeparatorChar = "\\";
-        public const string PathSeparator = "\\";
+        public const string PathSeparator = DirectorySeparatorChar;
         public const string Ellipsis = "...";
         public const string NoSender = "No sender";
         public const string UnidentifiedSender = "Unidentified sender";
@@ -27,10 +27,10 @@ namespace DOCXMigrator
         public const string MigrationCompleted = "The conversion is complete.";
         public const string OutputFileLabel = " Output: ";
         public const string ErrorLogLabel = "Report: ";
-        public const string LimitedVersionMessage = "This unlicensed version converts at most 5 items per run.";
+        public const string LimitedVersionMessage = MigrationLimitReached;
         public const string FileExplorer = "Explorer.exe";
         public const string GeneralErrorSource = "Conversion";
-        public const string ErrorLogTimeFormat = "yyyyMMdd_HHmmss";
+        public const string ErrorLogTimeFormat = DefaultFileTimeFormat;
         public const string ErrorLogPrefix = "ConversionReport_";
         public const string ErrorLogExtension = ".txt";
         public const string ReportSeparator = "==================================================";
@@ -52,7 +52,7 @@ namespace DOCXMigrator
         public const string REPORT_VCARD_INPUT_PATH = "\r\n    Input: ";
         public const string REPORT_VCARD_OUTPUT_PATH = "\r\n    Output: ";
         public const string REPORT_IS_CONVERTING = "{0} - {1}";
-        public const string REPORT_LINE = "==================================================";
+        public const string REPORT_LINE = StringResources.ReportSeparator;
         public const string REPORT_END = "End of the conversion";
         public const string REPORT_CLOSE = "Closed: {0}";
         public const string REPORT_STATUS = "Status: ";
@@ -75,13 +75,13 @@ namespace DOCXMigrator
         public const string MSG_CONVERTING_PDF_PWD = "PDF with password";
         public const string MSG_CONVERTING_PDF_IMG = "PDF of images";
         public const string MSG_CONVERTING_PDF_OCR = "searchable PDF";
-        public const string MSG_CONVERTING_FILEINFO = "Converting file {0} of {1}: {2}";
-        public const string MSG_USER_CANCELLED = "Stopped by the user.";
-        public const string MSG_DEMO_EXPIRED_CONTACT_SUPPORT = "The unlicensed version converts at most 5 items per run.";
+        public const string MSG_CONVERTING_FILEINFO = StringResources.ProcessingFileFormat;
+        public const string MSG_USER_CANCELLED = StringResources.MigrationStoppedByUser;
+        public const string MSG_DEMO_EXPIRED_CONTACT_SUPPORT = StringResources.MigrationLimitReached;
         public const string MSG_GENERAL_ACTION_CANCELLED = "The conversion was stopped. Output:";
         public const string MSG_GENRAL_ACTION_DONE = "The conversion is complete. Output:";
-        public const string MSG_EXPORT_OPERATION_SUCCESSFULL = "This unlicensed version converts at most 5 items per run.";
-        public const string MSG_CONVERSION_ERROR = "Conversion";
+        public const string MSG_EXPORT_OPERATION_SUCCESSFULL = StringResources.MigrationLimitReached;
+        public const string MSG_CONVERSION_ERROR = StringResources.GeneralErrorSource;
     }
 
     /// <summary>
@@ -91,7 +91,7 @@ namespace DOCXMigrator
     {
         public const string TRL_TXT_004 = "A task is still running. Do you want to stop it?";
         public const string TRL_TXT_005 = "Do you want to quit?";
-        public const string STRING_DATETIME_FORMAT = "yyyyMMdd_HHmmss";
+        public const string STRING_DATETIME_FORMAT = StringResources.DefaultFileTimeFormat;
         public const string WEBPAGE_URL = "https://www.example.com/";
     }
 
