@@ -36,8 +36,8 @@ namespace DOCXMigrator
         }
 
         /// <summary>
-        /// A folder picked here replaces any read-disk choice and keeps strSourceDirectory in step
-        /// with the text box.
+        /// A folder picked here replaces any files picked before and keeps strSourceDirectory in step
+        /// with the text box; Next then scans it.
         /// </summary>
         private void BrowseSourceFolder(System.Object sender, EventArgs e)
         {
@@ -47,7 +47,8 @@ namespace DOCXMigrator
                 if (folderSelectDialog.ShowDialog(Handle))
                 {
                     licenseFilePath.Text = folderSelectDialog.FileName;
-                    m_bReadDisk = false;
+                    chkForSourceFiles = false;
+                    saveAttachmentTreeView.Nodes.Clear();
                     strSourceDirectory = folderSelectDialog.FileName;
                 }
             }

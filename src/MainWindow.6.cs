@@ -372,6 +372,7 @@ namespace DOCXMigrator
                 if (result != DialogResult.Cancel)
                 {
                     this.chkForSourceFiles = true;
+                    saveAttachmentTreeView.Nodes.Clear();
                     string[] chFiles = this.openPSTFile.FileNames;
                     chFiles = ToWindowsPaths(chFiles);
 

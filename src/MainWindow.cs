@@ -44,7 +44,6 @@ namespace DOCXMigrator
         private TreeNode treeNode;
         private bool chkForSourceFiles;
         private bool m_bCancelGettingFolder;
-        private bool m_bReadDisk;
         private Thread thdStartConversion;
         private string mystrExtension;
         private string outlookstrOutPath;
@@ -74,7 +73,8 @@ namespace DOCXMigrator
             {
                 foreach (TreeNode node in nodes)
                 {
-                    if (node.Checked)
+                    // The machine node at the top holds no path of its own.
+                    if (node.Checked && node.Level > 0)
                     {
                         string startPath = Environment.MachineName + @"\";
                         // The tree's FullPath starts with the machine-name node, so stripping it
@@ -199,13 +199,12 @@ namespace DOCXMigrator
         }
 
         /// <summary>
-        /// Leaving the source screen with a source picked lists its PST files in the tree.
+        /// Leaving the source screen after a source was picked (which empties the tree) lists its PST files in the tree.
         /// </summary>
         private void footerRightButton_Click(object sender, EventArgs e)
         {
-            if (iCurrentScreen == 0 && licenseFilePath.Text.Length > 0 && !backgroundWorker1.IsBusy)
+            if (iCurrentScreen == 0 && saveAttachmentTreeView.Nodes.Count == 0 && !backgroundWorker1.IsBusy)
             {
-                saveAttachmentTreeView.Nodes.Clear();
                 footerLeftButton.Visible = true;
                 progressStatusLabel.Visible = true;
                 progressStatusLabel.BringToFront();

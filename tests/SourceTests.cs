@@ -19,6 +19,7 @@ namespace DOCXMigrator.Tests
         public SourceTests()
         {
             File.WriteAllText(Path.Combine(folder, "a.pst"), "");
+            File.WriteAllText(Path.Combine(folder, "c.pst"), "");
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
             File.WriteAllText(Path.Combine(folder, "sub", "b.pst"), "");
             Directory.CreateDirectory(Path.Combine(folder, "empty"));
@@ -39,22 +40,27 @@ namespace DOCXMigrator.Tests
             return window;
         }
 
-        // Picks the folder, as BrowseSourceFolder does, and presses Next.
+        // Picks the folder with the pick-folder button and presses Next.
         private TreeNode PickFolderAndGoNext(Window window)
         {
-            window.Set("strSourceDirectory", Source);
+            window.Answer(folder);
+            window.Call("BrowseSourceFolder", null, EventArgs.Empty);
             return GoNext(window);
         }
 
-        // Next scans the picked source on the background worker.
-        private TreeNode GoNext(Window window)
+        // Picks files with the pick-files button.
+        private static void PickFiles(Window window, params string[] files)
         {
-            window.Get<TextBox>("licenseFilePath").Text = Source;
+            window.Answer(files);
+            window.Call("renameAttachmentCheckbox_Click", null, EventArgs.Empty);
+        }
+
+        // Next scans a newly picked source on the background worker.
+        private static TreeNode GoNext(Window window)
+        {
             window.Call("footerRightButton_Click", null, EventArgs.Empty);
             BackgroundWorker worker = window.Get<BackgroundWorker>("backgroundWorker1");
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (worker.IsBusy && DateTime.Now < end)
-                Application.DoEvents();
+            window.WaitFor(() => !worker.IsBusy);
             TreeView tree = window.Get<TreeView>("saveAttachmentTreeView");
             Assert.Equal(Environment.MachineName, Assert.Single(tree.Nodes.Cast<TreeNode>()).Text);
             return Assert.Single(tree.Nodes[0].Nodes.Cast<TreeNode>());
@@ -67,8 +73,8 @@ namespace DOCXMigrator.Tests
             {
                 TreeNode source = PickFolderAndGoNext(window);
                 Assert.Equal(Source, source.Text);
-                Assert.Equal(new[] { "a.pst", "sub" }, source.Nodes.Cast<TreeNode>().Select(node => node.Text));
-                Assert.Equal("b.pst", Assert.Single(source.Nodes[1].Nodes.Cast<TreeNode>()).Text);
+                Assert.Equal(new[] { "a.pst", "c.pst", "sub" }, source.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.Equal("b.pst", Assert.Single(source.Nodes[2].Nodes.Cast<TreeNode>()).Text);
                 Assert.Equal(1, window.Get<int>("iCurrentScreen"));
 
                 window.Call("exportTextButton_Click", null, EventArgs.Empty);
@@ -78,28 +84,41 @@ namespace DOCXMigrator.Tests
         }
 
         [Fact]
-        public void CheckingTheFolderChecksEveryFileAndOnlyFilesAreCollected()
+        public void CheckingTheTopNodeChecksEveryFileAndOnlyFilesAreCollected()
         {
             using (Window window = Shown())
             {
                 TreeNode source = PickFolderAndGoNext(window);
-                source.Checked = true;
-                Assert.True(source.Nodes[1].Nodes[0].Checked);
+                source.Parent.Checked = true;
+                Assert.True(source.Nodes[2].Nodes[0].Checked);
                 List<string> files = (List<string>)window.Call("CollectCheckedFiles", window.Get<TreeView>("saveAttachmentTreeView").Nodes);
-                Assert.Equal(new[] { Source + "\\a.pst", Source + "\\sub\\b.pst" }, files);
+                Assert.Equal(new[] { Source + "\\a.pst", Source + "\\c.pst", Source + "\\sub\\b.pst" }, files);
             }
         }
 
         [Fact]
-        public void PickedFilesAreListedUnderTheirFolder()
+        public void PickedFilesAreListedUnderTheirFolderAndKeptWithTheirChecksOverBackAndNext()
         {
             using (Window window = Shown())
             {
-                window.Set("chkForSourceFiles", true);
-                window.Get<OpenFileDialog>("openPSTFile").FileName = Path.Combine(folder, "a.pst");
+                PickFiles(window, Path.Combine(folder, "a.pst"), Path.Combine(folder, "c.pst"));
+                GoNext(window).Checked = true;
+                window.Call("exportTextButton_Click", null, EventArgs.Empty);
                 TreeNode source = GoNext(window);
                 Assert.Equal(Source, source.Text);
-                Assert.Equal("a.pst", Assert.Single(source.Nodes.Cast<TreeNode>()).Text);
+                Assert.Equal(new[] { "a.pst", "c.pst" }, source.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.All(source.Nodes.Cast<TreeNode>(), node => Assert.True(node.Checked));
+            }
+        }
+
+        [Fact]
+        public void AFolderPickedAfterFilesIsTheOneScanned()
+        {
+            using (Window window = Shown())
+            {
+                PickFiles(window, Path.Combine(folder, "a.pst"));
+                TreeNode source = PickFolderAndGoNext(window);
+                Assert.Contains("sub", source.Nodes.Cast<TreeNode>().Select(node => node.Text));
             }
         }
 
