@@ -224,6 +224,7 @@ namespace DOCXMigrator
                 return;
             }
             srcMboxFiles = CollectCheckedFiles(saveAttachmentTreeView.Nodes);
+            m_bCancelConverion = false;
             convertButton.Text = StringResources.StrStop;
             formatComboBox.Enabled = false;
             attachmentFileName.Enabled = false;

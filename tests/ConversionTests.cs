@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Aspose.Email.Storage.Pst;
 using MimeKit;
 using Xunit;
@@ -137,6 +139,35 @@ namespace DOCXMigrator.Tests
             string[] files = Convert(3, source);
             Assert.Equal(new[] { "3.eml", "Same (1).eml", "Same.eml", "a_b_c.eml" }, files.Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
             Assert.Equal("Two.", MimeMessage.Load(files.Single(f => f.EndsWith("Same (1).eml"))).TextBody.Trim());
+        }
+
+        [Fact]
+        public void ConvertClickedDuringTheEndMessageLeavesTheNextRunConverting()
+        {
+            Samples.MailPst(folder);
+            using (Window window = new Window())
+            {
+                window.Form.Show();
+                window.Answer(folder);
+                window.Call("BrowseSourceFolder", null, EventArgs.Empty);
+                window.Call("footerRightButton_Click", null, EventArgs.Empty);
+                window.WaitFor(() => !window.Get<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+                window.Get<TreeView>("saveAttachmentTreeView").Nodes[0].Nodes[0].Checked = true;
+                window.Get<ComboBox>("formatComboBox").SelectedIndex = 3;
+
+                window.Answer();
+                window.Get<TextBox>("attachmentFileName").Text = Path.Combine(folder, "first");
+                window.Call("convertButton_Click", null, EventArgs.Empty);
+                window.WaitFor(() => Application.OpenForms.Cast<Form>().Any(form => form.Modal));
+                window.Call("convertButton_Click", null, EventArgs.Empty);
+                window.Answer(folder);
+                window.WaitFor(() => !window.Get<Thread>("thdStartConversion").IsAlive);
+
+                window.Get<TextBox>("attachmentFileName").Text = Output;
+                window.Call("convertButton_Click", null, EventArgs.Empty);
+                window.WaitFor(() => !window.Get<Thread>("thdStartConversion").IsAlive);
+            }
+            Assert.Equal(3, Directory.GetFiles(Output, "*.eml", SearchOption.AllDirectories).Length);
         }
 
         [Fact]
