@@ -106,7 +106,7 @@ namespace DOCXMigrator {
             try {
                 char quote = '"';
                 char separator = ',';
-                Func<object, string> field = value => quote.ToString() + value + quote.ToString() + separator.ToString();
+                Func<object, string> field = value => quote.ToString() + Convert.ToString(value).Replace(quote.ToString(), new string(quote, 2)) + quote.ToString() + separator.ToString();
                 string emptyField = field("");
 
                 try {
@@ -136,6 +136,8 @@ namespace DOCXMigrator {
                 try {
                     if (contact.PhysicalAddresses.WorkAddress != null)
                         line += field(contact.PhysicalAddresses.WorkAddress.Street);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
@@ -146,6 +148,8 @@ namespace DOCXMigrator {
                         line += field(contact.PhysicalAddresses.WorkAddress.StateOrProvince);
                         line += field(contact.PhysicalAddresses.WorkAddress.PostalCode);
                         line += field(contact.PhysicalAddresses.WorkAddress.Country);
+                    } else {
+                        for (int i = 0; i < 4; i++) line += emptyField;
                     }
                 } catch {
                     for (int i = 0; i < 4; i++) line += emptyField;
@@ -155,6 +159,8 @@ namespace DOCXMigrator {
                 try {
                     if (contact.PhysicalAddresses.HomeAddress != null)
                         line += field(contact.PhysicalAddresses.HomeAddress.Street);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
@@ -165,6 +171,8 @@ namespace DOCXMigrator {
                         line += field(contact.PhysicalAddresses.HomeAddress.StateOrProvince);
                         line += field(contact.PhysicalAddresses.HomeAddress.PostalCode);
                         line += field(contact.PhysicalAddresses.HomeAddress.Country);
+                    } else {
+                        for (int i = 0; i < 4; i++) line += emptyField;
                     }
                 } catch {
                     for (int i = 0; i < 4; i++) line += emptyField;
@@ -177,6 +185,8 @@ namespace DOCXMigrator {
                         line += field(contact.PhysicalAddresses.OtherAddress.StateOrProvince);
                         line += field(contact.PhysicalAddresses.OtherAddress.PostalCode);
                         line += field(contact.PhysicalAddresses.OtherAddress.Country);
+                    } else {
+                        for (int i = 0; i < 4; i++) line += emptyField;
                     }
                 } catch {
                     for (int i = 0; i < 4; i++) line += emptyField;
@@ -187,18 +197,24 @@ namespace DOCXMigrator {
                 try {
                     if (contact.ElectronicAddresses.BusinessFax != null)
                         line += field(contact.ElectronicAddresses.BusinessFax.FaxNumber);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
                 try {
                     if (contact.Telephones.BusinessTelephoneNumber != null)
                         line += field(contact.Telephones.BusinessTelephoneNumber);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
                 try {
                     if (contact.Telephones.Business2TelephoneNumber != null)
                         line += field(contact.Telephones.Business2TelephoneNumber);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
@@ -228,6 +244,8 @@ namespace DOCXMigrator {
                 try {
                     if (contact.ElectronicAddresses.Email1 != null)
                         line += field(contact.ElectronicAddresses.Email1.EmailAddress);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
@@ -235,12 +253,16 @@ namespace DOCXMigrator {
                 try {
                     if (contact.ElectronicAddresses.Email1 != null)
                         line += field(contact.ElectronicAddresses.Email1.DisplayName);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
                 try {
                     if (contact.ElectronicAddresses.Email2 != null)
                         line += field(contact.ElectronicAddresses.Email2.EmailAddress);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
@@ -248,12 +270,16 @@ namespace DOCXMigrator {
                 try {
                     if (contact.ElectronicAddresses.Email2 != null)
                         line += field(contact.ElectronicAddresses.Email2.DisplayName);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
                 try {
                     if (contact.ElectronicAddresses.Email3 != null)
                         line += field(contact.ElectronicAddresses.Email3.EmailAddress);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }
@@ -261,6 +287,8 @@ namespace DOCXMigrator {
                 try {
                     if (contact.ElectronicAddresses.Email3 != null)
                         line += field(contact.ElectronicAddresses.Email3.DisplayName);
+                    else
+                        line += emptyField;
                 } catch {
                     line += emptyField;
                 }

@@ -57,8 +57,7 @@ namespace Aspose.Email.Mapi
         internal static MapiContact FromVCard(string vCard)
         {
             MapiContact contact = new MapiContact();
-            ContactElectronicAddress[] emails = { contact.ElectronicAddresses.Email1, contact.ElectronicAddresses.Email2, contact.ElectronicAddresses.Email3 };
-            int emailCount = 0;
+            List<ContactElectronicAddress> emails = new List<ContactElectronicAddress>();
             // Folded lines go on after a line break and one space or tab.
             foreach (string line in Regex.Replace(vCard, "\r?\n[ \t]", string.Empty).Split('\r', '\n'))
             {
@@ -73,8 +72,6 @@ namespace Aspose.Email.Mapi
                     values[i] = Regex.Replace(values[i], @"\\(.)", match => match.Groups[1].Value == "n" || match.Groups[1].Value == "N" ? "\n" : match.Groups[1].Value);
                 Func<int, string> part = index => index < values.Length ? values[index] : string.Empty;
 
-                ContactPhysicalAddress address = types.Contains("work") ? contact.PhysicalAddresses.WorkAddress
-                    : types.Contains("home") ? contact.PhysicalAddresses.HomeAddress : contact.PhysicalAddresses.OtherAddress;
                 ContactTelephones phones = contact.Telephones;
                 switch (name)
                 {
@@ -99,6 +96,13 @@ namespace Aspose.Email.Mapi
                         contact.ProfessionalInfo.Title = part(0);
                         break;
                     case "adr":
+                        ContactPhysicalAddress address = new ContactPhysicalAddress();
+                        if (types.Contains("work"))
+                            contact.PhysicalAddresses.WorkAddress = address;
+                        else if (types.Contains("home"))
+                            contact.PhysicalAddresses.HomeAddress = address;
+                        else
+                            contact.PhysicalAddresses.OtherAddress = address;
                         address.Street = part(2);
                         address.City = part(3);
                         address.StateOrProvince = part(4);
@@ -109,7 +113,7 @@ namespace Aspose.Email.Mapi
                         if (types.Contains("fax") && types.Contains("home"))
                             contact.ElectronicAddresses.HomeFax = part(0);
                         else if (types.Contains("fax"))
-                            contact.ElectronicAddresses.BusinessFax.FaxNumber = part(0);
+                            contact.ElectronicAddresses.BusinessFax = new ContactElectronicAddress { FaxNumber = part(0) };
                         else if (types.Contains("cell"))
                             phones.MobileTelephoneNumber = part(0);
                         else if (types.Contains("pager"))
@@ -118,7 +122,7 @@ namespace Aspose.Email.Mapi
                             phones.CarTelephoneNumber = part(0);
                         else if (types.Contains("isdn"))
                             phones.IsdnNumber = part(0);
-                        else if (types.Contains("work") && phones.BusinessTelephoneNumber.Length == 0)
+                        else if (types.Contains("work") && phones.BusinessTelephoneNumber == null)
                             phones.BusinessTelephoneNumber = part(0);
                         else if (types.Contains("work"))
                             phones.Business2TelephoneNumber = part(0);
@@ -130,8 +134,7 @@ namespace Aspose.Email.Mapi
                             phones.OtherTelephoneNumber = part(0);
                         break;
                     case "email":
-                        if (emailCount < emails.Length)
-                            emails[emailCount++].EmailAddress = part(0);
+                        emails.Add(new ContactElectronicAddress { EmailAddress = part(0) });
                         break;
                     case "note":
                         contact.PersonalInfo.Notes = part(0);
@@ -144,13 +147,16 @@ namespace Aspose.Email.Mapi
                         break;
                 }
             }
-            for (int i = 0; i < emailCount; i++)
-                emails[i].DisplayName = contact.NameInfo.DisplayName;
+            emails.ForEach(email => email.DisplayName = contact.NameInfo.DisplayName);
+            contact.ElectronicAddresses.Email1 = emails.Count > 0 ? emails[0] : null;
+            contact.ElectronicAddresses.Email2 = emails.Count > 1 ? emails[1] : null;
+            contact.ElectronicAddresses.Email3 = emails.Count > 2 ? emails[2] : null;
             return contact;
         }
     }
 
-    // Every text starts empty, never null, so that a row built from a contact keeps all its columns.
+    // A part the vCard lacks is null, as the callers test: an address, the business fax, an e-mail
+    // address and the work phone numbers. Every other text starts empty.
     public class ContactNameInfo
     {
         public string DisplayNamePrefix = string.Empty, DisplayName = string.Empty, GivenName = string.Empty,
@@ -170,9 +176,7 @@ namespace Aspose.Email.Mapi
 
     public class ContactPhysicalAddresses
     {
-        public readonly ContactPhysicalAddress WorkAddress = new ContactPhysicalAddress();
-        public readonly ContactPhysicalAddress HomeAddress = new ContactPhysicalAddress();
-        public readonly ContactPhysicalAddress OtherAddress = new ContactPhysicalAddress();
+        public ContactPhysicalAddress WorkAddress, HomeAddress, OtherAddress;
     }
 
     public class ContactElectronicAddress
@@ -182,16 +186,13 @@ namespace Aspose.Email.Mapi
 
     public class ContactElectronicAddresses
     {
-        public readonly ContactElectronicAddress BusinessFax = new ContactElectronicAddress();
-        public readonly ContactElectronicAddress Email1 = new ContactElectronicAddress();
-        public readonly ContactElectronicAddress Email2 = new ContactElectronicAddress();
-        public readonly ContactElectronicAddress Email3 = new ContactElectronicAddress();
+        public ContactElectronicAddress BusinessFax, Email1, Email2, Email3;
         public string HomeFax = string.Empty;
     }
 
     public class ContactTelephones
     {
-        public string BusinessTelephoneNumber = string.Empty, Business2TelephoneNumber = string.Empty,
+        public string BusinessTelephoneNumber, Business2TelephoneNumber,
             CallbackTelephoneNumber = string.Empty, CarTelephoneNumber = string.Empty,
             CompanyMainTelephoneNumber = string.Empty, HomeTelephoneNumber = string.Empty,
             Home2TelephoneNumber = string.Empty, IsdnNumber = string.Empty, MobileTelephoneNumber = string.Empty,

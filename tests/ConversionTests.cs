@@ -42,7 +42,7 @@ namespace DOCXMigrator.Tests
             using (Window window = new Window())
             {
                 PersonalStorage pst = PersonalStorage.Create(target, FileFormatVersion.Unicode);
-                FolderInfo root = pst.CreatePredefinedFolder("mail", StandardIpmFolder.Journal);
+                FolderInfo root = pst.CreatePredefinedFolder("mail", StandardIpmFolder.Inbox);
                 window.Call("ReadFolderStructure", 0, 0, root, "", Samples.MailPst(folder), "");
                 pst.Dispose();
             }
@@ -100,10 +100,12 @@ namespace DOCXMigrator.Tests
         }
 
         [Fact]
-        public void CsvHasOneRowPerContactWithNameEmailAndPhoneInTheirColumns()
+        public void CsvHasOneRowPerContactWithEveryValueInItsColumnAndQuotesDoubled()
         {
+            // The contacts have no address, no fax, one work phone and one e-mail address.
             string source = Samples.Pst(folder, "people.pst", "Contacts/ann.vcf", Samples.Contact,
-                "Contacts/bob.vcf", Samples.Contact.Replace("Ann", "Bob").Replace("ann@", "bob@"), "Inbox/hello.eml", Samples.Message("Hello", "Hi."));
+                "Contacts/bob.vcf", Samples.Contact.Replace("Ann", "Bob").Replace("ann@", "bob@").Replace("END:", "NOTE:Say \"hi\"\r\nEND:"),
+                "Inbox/hello.eml", Samples.Message("Hello", "Hi."));
             string[] files = Convert(5, source);
             string[] rows = File.ReadAllLines(Assert.Single(files));
             Assert.Equal(2, rows.Length);
@@ -113,6 +115,7 @@ namespace DOCXMigrator.Tests
             Assert.Equal("\"Lee\"", columns[4]);
             Assert.Equal("\"555 0100\"", columns[33]);
             Assert.Equal("\"bob@example.com\"", columns[59]);
+            Assert.Equal("\"Say \"\"hi\"\"\"", columns[79]);
         }
     
         [Fact]
