@@ -223,16 +223,16 @@ namespace DOCXMigrator
 							strRootName = strSourceDirectory.Substring(iIndex + 1);
 							try
 							{
-								folder = pst.CreatePredefinedFolder(strRootName, StandardIpmFolder.Journal);
+								folder = pst.CreatePredefinedFolder(strRootName, StandardIpmFolder.Inbox);
 							}
 							catch
 							{
-								folder = pst.GetPredefinedFolder(StandardIpmFolder.Journal);
+								folder = pst.GetPredefinedFolder(StandardIpmFolder.Inbox);
 							}
 						}
 						else
 						{
-							folder = pst.CreatePredefinedFolder(StringResources.DefaultFolderName, StandardIpmFolder.Journal);
+							folder = pst.CreatePredefinedFolder(StringResources.DefaultFolderName, StandardIpmFolder.Inbox);
 						}
 
 						// recria a estrutura de subpastas da origem

@@ -17,7 +17,7 @@ namespace Aspose.Email.Storage.Pst
 
     public enum StandardIpmFolder
     {
-        Journal
+        Inbox
     }
 
     public class PersonalStorage : IDisposable
