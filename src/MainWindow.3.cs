@@ -124,9 +124,8 @@ namespace DOCXMigrator
                     if (e.Node.Nodes[0].Text == ResourceStrings.ReadInternedString(3148) && e.Node.Nodes[0].Tag == null)
                     {
                         e.Node.Nodes.Clear();
-                        // The node's Tag must hold a full path here. A node without a Tag throws,
-                        // and the outer catch leaves the node as it was.
-                        string[] dirs = System.IO.Directory.GetDirectories(e.Node.Tag.ToString());
+                        // The folder read above: the node's Tag, or the Desktop for the Desktop node.
+                        string[] dirs = System.IO.Directory.GetDirectories(nodeDirInfo.FullName);
                         foreach (string dir in dirs)
                         {
                             System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(dir);
@@ -348,7 +347,6 @@ namespace DOCXMigrator
         {
             attachmentFileName.Text = "";
             deleteLicenseEmailButton.Enabled = true;
-            safeModeParentCheckbox.Checked = false;
             activateLicenseCheckbox.Visible = false;
             licenseFileHelpText.Visible = false;
             licensePageLicenseLabel.Visible = false;

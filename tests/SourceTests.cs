@@ -137,7 +137,7 @@ namespace DOCXMigrator.Tests
         }
 
         [Fact]
-        public void OutputBesideTheSourceTakesItsParentAndUncheckingPutsBackTheDesktopFolder()
+        public void OutputBesideTheSourceTakesItsParentForEachFormatChosenAndUncheckingPutsBackTheDesktopFolder()
         {
             using (Window window = Shown())
             {
@@ -149,6 +149,11 @@ namespace DOCXMigrator.Tests
                 Button browse = window.Get<Button>("deleteLicenseEmailButton");
 
                 beside.Checked = true;
+                Assert.Equal(@"\data\mail", destination.Text);
+                Assert.False(browse.Enabled);
+
+                window.Get<ComboBox>("formatComboBox").SelectedIndex = 4;
+                Assert.True(beside.Checked);
                 Assert.Equal(@"\data\mail", destination.Text);
                 Assert.False(browse.Enabled);
 
