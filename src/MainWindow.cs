@@ -120,9 +120,9 @@ namespace DOCXMigrator
 
             try
             {
-                // The name holds only the date and seconds, so another run on the same day with
-                // the same seconds value reuses this folder, which is then wiped.
-                string datepattern = DateTime.Now.ToString("yyyy-MM-dd-ss");
+                // The name holds the start time to the millisecond, so another run does not reuse
+                // (and wipe) this folder.
+                string datepattern = DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss-fff");
                 tempDirectory = tempDirectory + @"Converter\" + datepattern;
 
                 try
