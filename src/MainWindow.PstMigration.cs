@@ -130,7 +130,7 @@ namespace DOCXMigrator
 			attachmentFileName.Text = attachmentFileName.Text + StringResources.PathSeparator + strFileName + StringResources.PstExtension;
 
 			// remove os formatos de destino extras da lista
-			if (!caa8106050ced28aee087f1a61ba58d2b)
+			if (!m_bShowAllFormats)
 			{
 				for (int i = 0; i < 7; i++)
 				{
@@ -281,7 +281,7 @@ namespace DOCXMigrator
 				}
 
 				SaveErrorReport(m_bCancelConverion);
-				createReportLine(StringResources.ErrorLogLabel + c851b8457744da6036d3a8f5cddf83a96);
+				createReportLine(StringResources.ErrorLogLabel + strReportPath);
 				SetFormSatus();
 				DialogResult result = TopMostMessageBox.Show(strMessage, title);
 				if (m_bIsDemoVersion)
@@ -315,21 +315,21 @@ namespace DOCXMigrator
 		// inicia um novo relatório de erros da migração
 		private void StartErrorReport(string strDestination, string strFormat)
 		{
-			c31f1aab8c525adafa82aa58c30cd72bb.Clear();
-			cf65f50c884835c66ba4d78da6503c873 = 0;
-			cce6700b8cd32c042ef774c5d1388a435 = 0;
+			reportText.Clear();
+			iProcessedPsts = 0;
+			iUnsupportedPsts = 0;
 
 			string strTime = DateTime.Now.ToString(StringResources.ErrorLogTimeFormat);
-			c851b8457744da6036d3a8f5cddf83a96 = Path.Combine(strDestination, StringResources.ErrorLogPrefix + strTime + StringResources.ErrorLogExtension);
+			strReportPath = Path.Combine(strDestination, StringResources.ErrorLogPrefix + strTime + StringResources.ErrorLogExtension);
 
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportSeparator);
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportTitle);
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportSeparator);
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(StringResources.ReportStartedFormat, DateTime.Now));
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportFormatLabel + strFormat);
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportDestinationLabel + strDestination);
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(StringResources.ReportSeparator);
-			c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+			reportText.AppendLine(StringResources.ReportSeparator);
+			reportText.AppendLine(StringResources.ReportTitle);
+			reportText.AppendLine(StringResources.ReportSeparator);
+			reportText.AppendLine(string.Format(StringResources.ReportStartedFormat, DateTime.Now));
+			reportText.AppendLine(StringResources.ReportFormatLabel + strFormat);
+			reportText.AppendLine(StringResources.ReportDestinationLabel + strDestination);
+			reportText.AppendLine(StringResources.ReportSeparator);
+			reportText.AppendLine();
 		}
         #endregion				
 		#region EXCEPTION WRITE

@@ -5,25 +5,25 @@ namespace DOCXMigrator {
     public partial class MainWindow : System.Windows.Forms.Form {
 
         private void createReportHeader(string inputPath, string outputPath, string pstDisplayName, string additionalMsg = "") {
-            cf65f50c884835c66ba4d78da6503c873 = cf65f50c884835c66ba4d78da6503c873 + 1;
+            iProcessedPsts = iProcessedPsts + 1;
             string listItem = string.Format(Constants.REPORT_VCARD_CONVERSION_REPORT, DateTime.Now, pstDisplayName);
             if (!string.IsNullOrEmpty(additionalMsg))
                 listItem = listItem + Constants.REPORT_VCARD_MSG + additionalMsg;
             listItem = listItem + Constants.REPORT_VCARD_INPUT_PATH + inputPath;
             listItem = listItem + Constants.REPORT_VCARD_OUTPUT_PATH + outputPath;
-            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(listItem);
-            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+            reportText.AppendLine(listItem);
+            reportText.AppendLine();
         }
 
         private void createUnsupportedReportHeader(string inputPath, string pstDisplayName, string outputpath, string additionalMsg = "") {
-            cce6700b8cd32c042ef774c5d1388a435 = cce6700b8cd32c042ef774c5d1388a435 + 1;
+            iUnsupportedPsts = iUnsupportedPsts + 1;
             string listItem = string.Format(Constants.REPORT_NOT_SUPPORTED_MIGRATION, DateTime.Now, pstDisplayName);
             if (!string.IsNullOrEmpty(additionalMsg))
                 listItem = listItem + Constants.REPORT_VCARD_MSG + additionalMsg;
             listItem = listItem + Constants.REPORT_VCARD_INPUT_PATH + inputPath;
             listItem = listItem + Constants.REPORT_VCARD_OUTPUT_PATH + outputpath;
-            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(listItem);
-            StringBuilder stringBuilder = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
+            reportText.AppendLine(listItem);
+            reportText.AppendLine();
         }
 
         private void WriteErrorEntry(string inputPath, string format, string error, string outputPath) {
@@ -37,34 +37,32 @@ namespace DOCXMigrator {
         }
 
         private void createReportLine(string message) {
-            StringBuilder stringBuilder = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_IS_CONVERTING, DateTime.Now, message));
+            reportText.AppendLine(string.Format(Constants.REPORT_IS_CONVERTING, DateTime.Now, message));
         }
 
 
         private void closeReport(bool successConversion) {
-            StringBuilder stringBuilder1 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine();
-            StringBuilder stringBuilder2 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_LINE);
-            StringBuilder stringBuilder3 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_END);
-            StringBuilder stringBuilder4 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_LINE);
-            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_CLOSE, DateTime.Now));
-            StringBuilder stringBuilder5 = c31f1aab8c525adafa82aa58c30cd72bb;
-            string str = Constants.REPORT_STATUS;
+            reportText.AppendLine();
+            reportText.AppendLine(Constants.REPORT_LINE);
+            reportText.AppendLine(Constants.REPORT_END);
+            reportText.AppendLine(Constants.REPORT_LINE);
+            reportText.AppendLine(string.Format(Constants.REPORT_CLOSE, DateTime.Now));
             string text;
             if(!successConversion) {
                 text = Constants.REPORT_SUCCESS_WITH_KNOWN_ERRORS;
             } else {
                 text = Constants.REPORT_SUCCESS;
             }
-            StringBuilder stringBuilder6 = stringBuilder5.AppendLine(str + text);
-            c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_PROCESSED_PSTS, cf65f50c884835c66ba4d78da6503c873));
-            StringBuilder stringBuilder7 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_UNSUPPORTED_PSTS, cce6700b8cd32c042ef774c5d1388a435));
-            StringBuilder stringBuilder8 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(string.Format(Constants.REPORT_TOTAL_PSTS, cf65f50c884835c66ba4d78da6503c873 + cce6700b8cd32c042ef774c5d1388a435));
-            StringBuilder stringBuilder9 = c31f1aab8c525adafa82aa58c30cd72bb.AppendLine(Constants.REPORT_LINE);
+            reportText.AppendLine(Constants.REPORT_STATUS + text);
+            reportText.AppendLine(string.Format(Constants.REPORT_PROCESSED_PSTS, iProcessedPsts));
+            reportText.AppendLine(string.Format(Constants.REPORT_UNSUPPORTED_PSTS, iUnsupportedPsts));
+            reportText.AppendLine(string.Format(Constants.REPORT_TOTAL_PSTS, iProcessedPsts + iUnsupportedPsts));
+            reportText.AppendLine(Constants.REPORT_LINE);
             try {
-                System.IO.File.WriteAllText(c851b8457744da6036d3a8f5cddf83a96, c31f1aab8c525adafa82aa58c30cd72bb.ToString(), System.Text.Encoding.UTF8);
+                System.IO.File.WriteAllText(strReportPath, reportText.ToString(), System.Text.Encoding.UTF8);
             } catch(Exception) {
-                string str2 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(c851b8457744da6036d3a8f5cddf83a96));
-                System.IO.File.WriteAllText(str2, c31f1aab8c525adafa82aa58c30cd72bb.ToString(), System.Text.Encoding.UTF8);
+                string str2 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetFileName(strReportPath));
+                System.IO.File.WriteAllText(str2, reportText.ToString(), System.Text.Encoding.UTF8);
             }
         }
 

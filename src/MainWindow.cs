@@ -32,11 +32,11 @@ namespace DOCXMigrator
         private string strOutputPath;
         private string strPrivateMBOXRootFolder;
         private string tempDirectory;
-        private StringBuilder c31f1aab8c525adafa82aa58c30cd72bb = new StringBuilder();
-        private int cf65f50c884835c66ba4d78da6503c873;
-        private int cce6700b8cd32c042ef774c5d1388a435;
-        private string c851b8457744da6036d3a8f5cddf83a96;
-        private bool caa8106050ced28aee087f1a61ba58d2b;
+        private StringBuilder reportText = new StringBuilder();
+        private int iProcessedPsts;
+        private int iUnsupportedPsts;
+        private string strReportPath;
+        private bool m_bShowAllFormats;
         private List<string> srcMboxFiles = new List<string>();
         private string strSourceDirectory = string.Empty;
         private string strInputPath;

@@ -187,7 +187,7 @@ namespace DOCXMigrator.Tests
                 window.Call("ReadFolderStructure", 1, 3, null, Output, good, "");
                 window.Call("ReadFolderStructure", 2, 3, null, Output, bad, "");
                 window.Call("SaveErrorReport", false);
-                report = File.ReadAllText(window.Get<string>("c851b8457744da6036d3a8f5cddf83a96"));
+                report = File.ReadAllText(window.Get<string>("strReportPath"));
             }
             Assert.Contains("Input: " + good, report);
             Assert.Contains("Not converted: EML", report);
