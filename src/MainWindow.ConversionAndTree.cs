@@ -77,7 +77,7 @@ namespace DOCXMigrator
                 {
                     try
                     {
-                        if (m_bCancelConverion)
+                        if (m_bCancelConversion)
                         {
                             createReportLine(APP_MESSAGES.MSG_USER_CANCELLED);
                             break;
@@ -218,14 +218,14 @@ namespace DOCXMigrator
                 }
 
                 string msg;
-                if (m_bCancelConverion) msg = APP_MESSAGES.MSG_GENERAL_ACTION_CANCELLED;
-                else msg = APP_MESSAGES.MSG_GENRAL_ACTION_DONE;
+                if (m_bCancelConversion) msg = APP_MESSAGES.MSG_GENERAL_ACTION_CANCELLED;
+                else msg = APP_MESSAGES.MSG_GENERAL_ACTION_DONE;
 
                 msg = msg + " " + attachmentFileName.Text.Trim();
                 sFinalMessage = attachmentFileName.Text;
 
-                SaveErrorReport(m_bCancelConverion);
-                SetFormSatus();
+                SaveErrorReport(m_bCancelConversion);
+                SetFormStatus();
 
                 DialogResult res = DOCXMigrator.MainWindow.TopMostMessageBox.Show(msg, title);
                 if (m_bIsDemoVersion)
@@ -654,7 +654,7 @@ namespace DOCXMigrator
 
         private void AddProjects()
         {
-            int iNodeIndex = saveAttachmentTreeView.Nodes.Add(strOuputProject);
+            int iNodeIndex = saveAttachmentTreeView.Nodes.Add(outputProjectNode);
             saveAttachmentTreeView.Nodes[0].Expand();
             saveAttachmentTreeView.Nodes[0].Nodes[0].Expand();
         }

@@ -41,7 +41,7 @@ namespace DOCXMigrator
 		#endregion
 
 		// Altera o estado dos botões e barras de progresso para "Concluído"
-		private void SetFormSatus()
+		private void SetFormStatus()
 		{
 			try
 			{
@@ -55,7 +55,7 @@ namespace DOCXMigrator
 					subscribeProgressBar.Visible = false; 
 
 					convertButton.Text = StringResources.StrConvert;
-					m_bCancelConverion = false;
+					m_bCancelConversion = false;
 					
 					// Habilita os controles de entrada
 					formatComboBox.Enabled = true;
@@ -66,7 +66,7 @@ namespace DOCXMigrator
 				}
 				else
 				{
-					MethodInvoker thrInvoke = new MethodInvoker(SetFormSatus);
+					MethodInvoker thrInvoke = new MethodInvoker(SetFormStatus);
 					object res = this.Invoke(thrInvoke, new object[]{});
 				}
 			}
@@ -180,7 +180,7 @@ namespace DOCXMigrator
 
 				for (int iFile = 0; iFile < srcMboxFiles.Count; iFile++)
 				{
-					if (m_bCancelConverion)
+					if (m_bCancelConversion)
 					{
 						createReportLine(StringResources.MigrationStoppedByUser);
 						break;
@@ -267,7 +267,7 @@ namespace DOCXMigrator
 				pst.Dispose();
 
 				string strMessage;
-				if (m_bCancelConverion)
+				if (m_bCancelConversion)
 					strMessage = StringResources.MigrationCancelled;
 				else
 					strMessage = StringResources.MigrationCompleted;
@@ -280,9 +280,9 @@ namespace DOCXMigrator
 					strOutputDirectory = attachmentFileName.Text.Remove(iSlash + 1);
 				}
 
-				SaveErrorReport(m_bCancelConverion);
+				SaveErrorReport(m_bCancelConversion);
 				createReportLine(StringResources.ErrorLogLabel + strReportPath);
-				SetFormSatus();
+				SetFormStatus();
 				DialogResult result = TopMostMessageBox.Show(strMessage, title);
 				if (m_bIsDemoVersion)
 				{
@@ -307,7 +307,7 @@ namespace DOCXMigrator
 				WriteErrorEntry(StringResources.GeneralErrorSource, StringResources.PstFormatName, ex.Message, "");
 				SaveErrorReport(true);
 				ShowCustomWindow(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				SetFormSatus();
+				SetFormStatus();
 			}
 		}
 

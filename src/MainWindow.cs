@@ -23,7 +23,7 @@ namespace DOCXMigrator
         // The output formats by their index in the list: PST, PDF, MSG, EML, HTML and the contacts' CSV.
         private static readonly string[] FormatExtensions = { ".pst", ".pdf", ".msg", ".eml", ".html", ".csv" };
 
-        private bool m_bCancelConverion;
+        private bool m_bCancelConversion;
         private bool m_bIsDemoVersion = true;
         private int iTotalConversions;
         private string title;
@@ -47,7 +47,7 @@ namespace DOCXMigrator
         private Thread thdStartConversion;
         private string mystrExtension;
         private string outlookstrOutPath;
-        private TreeNode strOuputProject;
+        private TreeNode outputProjectNode;
         private int iCurrentScreen;
 
         public MainWindow()
@@ -220,11 +220,11 @@ namespace DOCXMigrator
         {
             if (thdStartConversion != null && thdStartConversion.IsAlive)
             {
-                m_bCancelConverion = true;
+                m_bCancelConversion = true;
                 return;
             }
             srcMboxFiles = CollectCheckedFiles(saveAttachmentTreeView.Nodes);
-            m_bCancelConverion = false;
+            m_bCancelConversion = false;
             convertButton.Text = StringResources.StrStop;
             formatComboBox.Enabled = false;
             attachmentFileName.Enabled = false;
@@ -307,7 +307,7 @@ namespace DOCXMigrator
                 int iItem = 0;
                 foreach (MapiMessage message in folder.EnumerateMapiMessages())
                 {
-                    if (m_bCancelConverion || (m_bIsDemoVersion && iTotalConversions >= 5))
+                    if (m_bCancelConversion || (m_bIsDemoVersion && iTotalConversions >= 5))
                         return;
                     iItem++;
                     bool bContact = message.MessageClass == "IPM.Contact";

@@ -79,7 +79,7 @@ namespace DOCXMigrator
         public const string MSG_USER_CANCELLED = StringResources.MigrationStoppedByUser;
         public const string MSG_DEMO_EXPIRED_CONTACT_SUPPORT = StringResources.MigrationLimitReached;
         public const string MSG_GENERAL_ACTION_CANCELLED = "The conversion was stopped. Output:";
-        public const string MSG_GENRAL_ACTION_DONE = "The conversion is complete. Output:";
+        public const string MSG_GENERAL_ACTION_DONE = "The conversion is complete. Output:";
         public const string MSG_EXPORT_OPERATION_SUCCESSFULL = StringResources.MigrationLimitReached;
         public const string MSG_CONVERSION_ERROR = StringResources.GeneralErrorSource;
     }

@@ -129,7 +129,7 @@ namespace DOCXMigrator.Tests
         [Fact]
         public void StopLeavesTheRemainingItems()
         {
-            string[] files = Convert(3, Samples.MailPst(folder), window => window.Set("m_bCancelConverion", true));
+            string[] files = Convert(3, Samples.MailPst(folder), window => window.Set("m_bCancelConversion", true));
             Assert.Empty(files);
         }
 
