@@ -33,8 +33,8 @@ namespace DOCXMigrator
         // TreeView constants
         private const int TVIF_STATE = 0x8;
         private const int TVIS_STATEIMAGEMASK = 0xF000;
-        private const int TVI_FIRST = 4352;
-        private const int TVI_LAST = 4415;
+        private const int TV_FIRST = 4352;
+        private const int TVM_SETITEMW = 4415;
         /// <summary>
         /// Clears the state image bits, which hold the checkbox image, for this one node only.
         /// Throws if the node belongs to no TreeView.
@@ -47,7 +47,7 @@ namespace DOCXMigrator
             tvItem.Mask = TVIF_STATE;
             tvItem.StateMask = TVIS_STATEIMAGEMASK;
             tvItem.State = 0;
-            IntPtr res = SendMessage(node.TreeView.Handle, TVI_LAST, IntPtr.Zero, ref tvItem);
+            SendMessage(node.TreeView.Handle, TVM_SETITEMW, IntPtr.Zero, ref tvItem);
         }
     }
 }
