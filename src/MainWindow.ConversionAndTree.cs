@@ -66,14 +66,14 @@ namespace DOCXMigrator
                     sMessage = APP_MESSAGES.MSG_CONVERTING_PDF_OCR;
 
                 StartErrorReport(attachmentFileName.Text, sMessage);
-                createReportLine(string.Format(APP_MESSAGES.MSG_CONVERTING, sMessage, srcMboxFiles.Count));
+                createReportLine(string.Format(APP_MESSAGES.MSG_CONVERTING, sMessage, srcPstFiles.Count));
                 iTotalConversions = 0;
                 int srcDirLength = strSourceDirectory.Length;
                 string sPreviousDirectoryName = string.Empty;
                 int iNestedFolders = 0;
                 string sFinalMessage;
 
-                for (int i = 0; i < srcMboxFiles.Count; i++)
+                for (int i = 0; i < srcPstFiles.Count; i++)
                 {
                     try
                     {
@@ -89,12 +89,12 @@ namespace DOCXMigrator
                                 break;
                             }
 
-                        string strCurrentFolder = srcMboxFiles[i].ToString();
+                        string strCurrentFolder = srcPstFiles[i];
                         string strFileName = string.Empty;
 
                         //If a single file conversion
                         //Then Command line will have the draged file path ('strSrcDir' might have the folder name)
-                        //which we cannot take as the inputpath.. Therefore extract the Directory name from the 'srcMboxFiles'
+                        //which we cannot take as the inputpath.. Therefore extract the Directory name from the 'srcPstFiles'
                         try
                         {
                             if (this.strInputPath.Length == 0)
@@ -120,15 +120,15 @@ namespace DOCXMigrator
                         if (index2 != -1)
                         {
                             strFileName = strCurrentFolder.Substring((index2 + 1));
-                            this.strPrivateMBOXRootFolder = strCurrentFolder.Substring(0, index2);
+                            this.strPstFolder = strCurrentFolder.Substring(0, index2);
 
-                            string sTemp1 = this.strPrivateMBOXRootFolder;
+                            string sTemp1 = this.strPstFolder;
                             if (sTemp1.Length > 40)
                             {
                                 sTemp1 = sTemp1.Remove(0, sTemp1.Length - 40);
                                 sTemp1 = "..." + sTemp1;
                             }
-                            this.strPrivateMBOXRootFolder = sTemp1;
+                            this.strPstFolder = sTemp1;
 
                             index2 = strFileName.ToString().LastIndexOf('.');
                             if (index2 != -1)
@@ -207,13 +207,13 @@ namespace DOCXMigrator
                         }
                         else iNestedFolders = i;
 
-                        createReportLine(string.Format(APP_MESSAGES.MSG_CONVERTING_FILEINFO, (i + 1), srcMboxFiles.Count, strFileName));
+                        createReportLine(string.Format(APP_MESSAGES.MSG_CONVERTING_FILEINFO, (i + 1), srcPstFiles.Count, strFileName));
 
                         ReadFolderStructure(iNestedFolders, preferredFormatIndex, null, outputFileNewPath, strCurrentFolder, "");
                     }
                     catch (Exception exx)
                     {
-                        WriteErrorEntry(srcMboxFiles[i].ToString(), sMessage, exx.Message, "");
+                        WriteErrorEntry(srcPstFiles[i], sMessage, exx.Message, "");
                     }
                 }
 
@@ -245,7 +245,7 @@ namespace DOCXMigrator
             }
         }
 
-        private string GetMboxFileRoot(string filepath)
+        private string GetPstFileRoot(string filepath)
         {
             string strPath;
             int index1 = (filepath).LastIndexOf('\\');
@@ -420,12 +420,12 @@ namespace DOCXMigrator
             try
             {
                 string path = string.Empty;
-                string[] mboxCollection = System.IO.Directory.GetFiles(srcDirectory, "*.pst", System.IO.SearchOption.TopDirectoryOnly);
-                mboxCollection = ToWindowsPaths(mboxCollection);
-                for (int i = 0; i < mboxCollection.Length; i++)
+                string[] pstCollection = System.IO.Directory.GetFiles(srcDirectory, "*.pst", System.IO.SearchOption.TopDirectoryOnly);
+                pstCollection = ToWindowsPaths(pstCollection);
+                for (int i = 0; i < pstCollection.Length; i++)
                 {
                     if (m_bCancelGettingFolder) break;
-                    path = mboxCollection[i];
+                    path = pstCollection[i];
 
                     if (path.ToLower().EndsWith(".pst"))
                     {

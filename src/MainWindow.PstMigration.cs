@@ -172,13 +172,13 @@ namespace DOCXMigrator
 			{
 				string strLogDirectory = Path.GetDirectoryName(attachmentFileName.Text.Trim());
 				StartErrorReport(strLogDirectory, StringResources.PstFormatName);
-				createReportLine(string.Format(StringResources.FilesFoundFormat, srcMboxFiles.Count));
+				createReportLine(string.Format(StringResources.FilesFoundFormat, srcPstFiles.Count));
 
 				PersonalStorage pst = PersonalStorage.Create(attachmentFileName.Text.Trim(), FileFormatVersion.Unicode);
 				pst.Store.ChangeDisplayName(selectPSTFile.FileName);
 				int iSourceLength = strSourceDirectory.Length;
 
-				for (int iFile = 0; iFile < srcMboxFiles.Count; iFile++)
+				for (int iFile = 0; iFile < srcPstFiles.Count; iFile++)
 				{
 					if (m_bCancelConversion)
 					{
@@ -191,22 +191,22 @@ namespace DOCXMigrator
 						break;
 					}
 
-					string strFilePath = srcMboxFiles[iFile].ToString();
+					string strFilePath = srcPstFiles[iFile];
 					string strFileName = string.Empty;
 					int iIndex = strFilePath.LastIndexOf('\\');
 					if (iIndex != -1)
 					{
 						strFileName = strFilePath.Substring(iIndex + 1);
-						strPrivateMBOXRootFolder = strFilePath.Substring(0, iIndex);
+						strPstFolder = strFilePath.Substring(0, iIndex);
 
 						// abrevia o diretório para exibição
-						string strDisplayDirectory = strPrivateMBOXRootFolder;
+						string strDisplayDirectory = strPstFolder;
 						if (strDisplayDirectory.Length > 40)
 						{
 							strDisplayDirectory = strDisplayDirectory.Remove(0, strDisplayDirectory.Length - 40);
 							strDisplayDirectory = StringResources.Ellipsis + strDisplayDirectory;
 						}
-						strPrivateMBOXRootFolder = strDisplayDirectory;
+						strPstFolder = strDisplayDirectory;
 
 						iIndex = strFileName.LastIndexOf('.');
 						if (iIndex != -1)
@@ -256,7 +256,7 @@ namespace DOCXMigrator
 							}
 						}
 
-						createReportLine(string.Format(StringResources.ProcessingFileFormat, iFile + 1, srcMboxFiles.Count, strFileName));
+						createReportLine(string.Format(StringResources.ProcessingFileFormat, iFile + 1, srcPstFiles.Count, strFileName));
 						ReadFolderStructure(iFile, 0, folder, "", strFilePath, "");
 					}
 					catch (Exception ex)

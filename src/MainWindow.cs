@@ -30,14 +30,14 @@ namespace DOCXMigrator
         private int preferredFormatIndex;
         private int m_zIndex;
         private string strOutputPath;
-        private string strPrivateMBOXRootFolder;
+        private string strPstFolder;
         private string tempDirectory;
         private StringBuilder reportText = new StringBuilder();
         private int iProcessedPsts;
         private int iUnsupportedPsts;
         private string strReportPath;
         private bool m_bShowAllFormats;
-        private List<string> srcMboxFiles = new List<string>();
+        private List<string> srcPstFiles = new List<string>();
         private string strSourceDirectory = string.Empty;
         private string strInputPath;
         private string strEmailID;
@@ -223,7 +223,7 @@ namespace DOCXMigrator
                 m_bCancelConversion = true;
                 return;
             }
-            srcMboxFiles = CollectCheckedFiles(saveAttachmentTreeView.Nodes);
+            srcPstFiles = CollectCheckedFiles(saveAttachmentTreeView.Nodes);
             m_bCancelConversion = false;
             convertButton.Text = StringResources.StrStop;
             formatComboBox.Enabled = false;
