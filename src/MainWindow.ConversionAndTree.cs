@@ -397,9 +397,9 @@ namespace DOCXMigrator
             }
         }
 
-        public delegate void Add(TreeNode treeNodes, String strSource, int iImage, int yImage);
+        public delegate void AddTreeNodeHandler(TreeNode treeNodes, String strSource, int iImage, int yImage);
 
-        public void Add1(TreeNode treeNodes, String strSource, int iImage, int yImage)
+        public void AddTreeNode(TreeNode treeNodes, String strSource, int iImage, int yImage)
         {
             this.progressStatusLabel.Text = strSource + " " + RESULT.TXT_TOTAL_DEF_FOLDERS;
             if (saveAttachmentTreeView.Nodes.Count == 0)
@@ -436,7 +436,7 @@ namespace DOCXMigrator
                             strFileName = path.ToString().Substring((index2 + 1));
                         }
 
-                        saveAttachmentTreeView.Invoke(new Add(Add1), m_treeNodes, strFileName, 23, 23);
+                        saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), m_treeNodes, strFileName, 23, 23);
                         TreeNode newTreeNode = this.treeNode;
                     }
                 }
@@ -475,7 +475,7 @@ namespace DOCXMigrator
 
                             if (bExists)
                             {
-                                saveAttachmentTreeView.Invoke(new Add(Add1), m_treeNodes, strFileName, 2, 2);
+                                saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), m_treeNodes, strFileName, 2, 2);
                                 TreeNode newTreeNode = this.treeNode;
                                 FillTreeView(path, newTreeNode);
                             }
@@ -493,10 +493,10 @@ namespace DOCXMigrator
             {
                 if (this.chkForSourceFiles == false)
                 {
-                    saveAttachmentTreeView.Invoke(new Add(Add1), null, System.Environment.MachineName, 0, 0);
+                    saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), null, System.Environment.MachineName, 0, 0);
                     TreeNode treeNodes = this.treeNode;
 
-                    saveAttachmentTreeView.Invoke(new Add(Add1), treeNodes, strSourceDirectory, 2, 2);
+                    saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), treeNodes, strSourceDirectory, 2, 2);
                     treeNodes = this.treeNode;
 
                     FillTreeView(licenseFilePath.Text, treeNodes);
@@ -519,10 +519,10 @@ namespace DOCXMigrator
                             strPath = chFiles[0].ToString().Substring(0, (index + 1));
                             strSourceDirectory = chFiles[0].ToString().Substring(0, index);
 
-                            saveAttachmentTreeView.Invoke(new Add(Add1), null, System.Environment.MachineName, 0, 0);
+                            saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), null, System.Environment.MachineName, 0, 0);
                             TreeNode treeNodes = this.treeNode;
 
-                            saveAttachmentTreeView.Invoke(new Add(Add1), treeNodes, strSourceDirectory, 2, 2);
+                            saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), treeNodes, strSourceDirectory, 2, 2);
                             treeNodes = this.treeNode;
 
                             for (int i = 0; i < count; i++)
@@ -542,13 +542,13 @@ namespace DOCXMigrator
                                         strFileName = strFileName.Replace(".pst", "");
                                 }
 
-                                saveAttachmentTreeView.Invoke(new Add(Add1), treeNodes, strFileName, 23, 23);
+                                saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), treeNodes, strFileName, 23, 23);
                             }
                         }
 
                         openPSTFile.FileName = chFiles[0];
 
-                        this.strEmailID = openPSTFile.FileName;
+                        this.strSourcePath = openPSTFile.FileName;
                         FillTreeCompleted();
                     }
                 }
@@ -573,7 +573,7 @@ namespace DOCXMigrator
                     saveAttachmentTreeView.Sort();
                     if (saveAttachmentTreeView.Nodes.Count > 0)
                     {
-                        strEmailID = saveAttachmentTreeView.Nodes[0].FullPath;
+                        strSourcePath = saveAttachmentTreeView.Nodes[0].FullPath;
 
                         saveAttachmentTreeView.ExpandAll();
                         saveAttachmentTreeView.SelectedNode = saveAttachmentTreeView.Nodes[0];
@@ -581,7 +581,7 @@ namespace DOCXMigrator
                     }
                     else
                     {
-                        strEmailID = strSourceDirectory;
+                        strSourcePath = strSourceDirectory;
 
                         saveAttachmentTreeView.ExpandAll();
                         saveAttachmentTreeView.Focus();
@@ -589,7 +589,7 @@ namespace DOCXMigrator
                 }
                 else
                 {
-                    _FillTree tt = new _FillTree(FillTreeCompleted);
+                    FillTreeCompletedHandler tt = new FillTreeCompletedHandler(FillTreeCompleted);
                     this.Invoke(tt, new object[] { });
 
                 }
@@ -659,7 +659,7 @@ namespace DOCXMigrator
             saveAttachmentTreeView.Nodes[0].Nodes[0].Expand();
         }
 
-        public delegate void _FillTree();
+        public delegate void FillTreeCompletedHandler();
 
         private delegate void SetTotalCallback(int Total);
     }

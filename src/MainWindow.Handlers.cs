@@ -440,11 +440,11 @@ namespace DOCXMigrator
 
         /// <summary>
         /// Only records the chosen format index. Nothing else changes until the conversion reads
-        /// m_zIndex.
+        /// pdfConverterIndex.
         /// </summary>
         private void OnFormatSelectionChanged(System.Object sender, EventArgs e)
         {
-            m_zIndex = pdfOptions.SelectedIndex;
+            pdfConverterIndex = pdfOptions.SelectedIndex;
         }
 
         /// <summary>

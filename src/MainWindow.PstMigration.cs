@@ -116,7 +116,7 @@ namespace DOCXMigrator
 		/// </summary>
 		private bool InitializeSettings()
 		{
-			m_zIndex = 0;
+			pdfConverterIndex = 0;
 			pdfOptions.SelectedIndex = 0;
 			formatComboBox.SelectedIndex = 0;
 			preferredFormatIndex = 0;

@@ -28,7 +28,7 @@ namespace DOCXMigrator
         private int iTotalConversions;
         private string title;
         private int preferredFormatIndex;
-        private int m_zIndex;
+        private int pdfConverterIndex;
         private string strOutputPath;
         private string strPstFolder;
         private string tempDirectory;
@@ -40,7 +40,7 @@ namespace DOCXMigrator
         private List<string> srcPstFiles = new List<string>();
         private string strSourceDirectory = string.Empty;
         private string strInputPath;
-        private string strEmailID;
+        private string strSourcePath;
         private TreeNode treeNode;
         private bool chkForSourceFiles;
         private bool m_bCancelGettingFolder;
