@@ -155,7 +155,7 @@ namespace DOCXMigrator
                                     outputFileNewPath = this.attachmentFileName.Text + "\\" + outputFileNewPath;
                                     if (!System.IO.Directory.Exists(outputFileNewPath))
                                     {
-                                        DirectoryInfo di = Directory.CreateDirectory(outputFileNewPath);
+                                        Directory.CreateDirectory(outputFileNewPath);
                                     }
                                 }
                                 catch { }
@@ -179,7 +179,7 @@ namespace DOCXMigrator
                                     if (!System.IO.Directory.Exists(outputFileNewPath + "\\" + strPath))
                                     {
                                         outputFileNewPath = outputFileNewPath + "\\" + strPath;
-                                        DirectoryInfo di = Directory.CreateDirectory(outputFileNewPath);
+                                        Directory.CreateDirectory(outputFileNewPath);
                                     }
                                     else
                                         outputFileNewPath = outputFileNewPath + "\\" + strPath;
@@ -227,11 +227,11 @@ namespace DOCXMigrator
                 SaveErrorReport(m_bCancelConversion);
                 SetFormStatus();
 
-                DialogResult res = DOCXMigrator.MainWindow.TopMostMessageBox.Show(msg, title);
+                TopMostMessageBox.Show(msg, title);
                 if (m_bIsDemoVersion)
                 {
                     msg = APP_MESSAGES.MSG_EXPORT_OPERATION_SUCCESSFULL;
-                    res = DOCXMigrator.MainWindow.TopMostMessageBox.Show(msg, title);
+                    TopMostMessageBox.Show(msg, title);
                 }
                 if (System.IO.Directory.Exists(sFinalMessage))
                     // Quoted and without a closing '\', the folder reaches Explorer as one argument.
@@ -241,7 +241,7 @@ namespace DOCXMigrator
             {
                 WriteErrorEntry(APP_MESSAGES.MSG_CONVERSION_ERROR, GetMigrationString(preferredFormatIndex), ex.Message, "");
                 SaveErrorReport(true);
-                DialogResult res = ShowCustomWindow(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ShowCustomWindow(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -269,7 +269,7 @@ namespace DOCXMigrator
                             if (thdStartConversion != null) thdStartConversion.Suspend();
                             string sMessage = STRING.TRL_TXT_004;
                             MessageBoxButtons oButtons = MessageBoxButtons.OK;
-                            DialogResult result = ShowCustomWindow(sMessage, title, oButtons, MessageBoxIcon.Warning);
+                            ShowCustomWindow(sMessage, title, oButtons, MessageBoxIcon.Warning);
 
                             if (thdStartConversion != null) thdStartConversion.Resume();
                             e.Cancel = true;
@@ -406,7 +406,7 @@ namespace DOCXMigrator
             {
                 this.treeNode = saveAttachmentTreeView.Nodes.Add(strSource, strSource, iImage, yImage);
                 saveAttachmentTreeView.SelectedNode = saveAttachmentTreeView.Nodes[0];
-                bool b = saveAttachmentTreeView.Focus();
+                saveAttachmentTreeView.Focus();
             }
             else
             {
@@ -437,7 +437,6 @@ namespace DOCXMigrator
                         }
 
                         saveAttachmentTreeView.Invoke(new AddTreeNodeHandler(AddTreeNode), m_treeNodes, strFileName, 23, 23);
-                        TreeNode newTreeNode = this.treeNode;
                     }
                 }
 
@@ -654,7 +653,7 @@ namespace DOCXMigrator
 
         private void AddProjects()
         {
-            int iNodeIndex = saveAttachmentTreeView.Nodes.Add(outputProjectNode);
+            saveAttachmentTreeView.Nodes.Add(outputProjectNode);
             saveAttachmentTreeView.Nodes[0].Expand();
             saveAttachmentTreeView.Nodes[0].Nodes[0].Expand();
         }

@@ -327,12 +327,12 @@ namespace DOCXMigrator
 
         private void OpenSupportLink(System.Object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            Process process = Process.Start(new ProcessStartInfo(ResourceStrings.ReadInternedString(8927)));
+            Process.Start(new ProcessStartInfo(ResourceStrings.ReadInternedString(8927)));
         }
 
         private void OpenDocumentationLink(System.Object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            Process process = System.Diagnostics.Process.Start(new ProcessStartInfo(ResourceStrings.ReadInternedString(3041)));
+            System.Diagnostics.Process.Start(new ProcessStartInfo(ResourceStrings.ReadInternedString(3041)));
         }
 
         private void OnHelpRequested(System.Object sender, EventArgs e)
@@ -472,7 +472,7 @@ namespace DOCXMigrator
                 {
                     ProgressHandler handler = new ProgressHandler(UpdateProgressDisplay);
                     Object[] objArray = { n };
-                    object result = Invoke(handler, objArray);
+                    Invoke(handler, objArray);
                 }
             }
             catch
@@ -485,7 +485,7 @@ namespace DOCXMigrator
                 {
                     ProgressHandler handler = new ProgressHandler(UpdateProgressDisplay);
                     Object[] objArray = { n };
-                    object result = Invoke(handler, objArray);
+                    Invoke(handler, objArray);
                 }
                 else
                 {
@@ -559,7 +559,7 @@ namespace DOCXMigrator
                 {
                     ProgressHandler handler = new ProgressHandler(UpdateStatusDisplay);
                     Object[] objArray = { n };
-                    object result = Invoke(handler, objArray);
+                    Invoke(handler, objArray);
                 }
             }
             catch
@@ -572,7 +572,7 @@ namespace DOCXMigrator
                 {
                     ProgressHandler handler = new ProgressHandler(UpdateStatusDisplay);
                     Object[] objArray = { n };
-                    object result = Invoke(handler, objArray);
+                    Invoke(handler, objArray);
                 }
                 else
                 {

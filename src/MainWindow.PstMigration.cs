@@ -67,7 +67,7 @@ namespace DOCXMigrator
 				else
 				{
 					MethodInvoker thrInvoke = new MethodInvoker(SetFormStatus);
-					object res = this.Invoke(thrInvoke, new object[]{});
+					this.Invoke(thrInvoke, new object[]{});
 				}
 			}
 			catch{}
@@ -90,7 +90,7 @@ namespace DOCXMigrator
 					string	strCurTime		= currentTime.ToString(timeFormat);
 					string folderWithTimeStamp = dlg.SelectedPath;
 					folderWithTimeStamp = folderWithTimeStamp + StringResources.DirectorySeparatorChar + strCurTime;
-					DirectoryInfo di = System.IO.Directory.CreateDirectory(folderWithTimeStamp);
+					System.IO.Directory.CreateDirectory(folderWithTimeStamp);
 					attachmentFileName.Text = folderWithTimeStamp;
 					this.strOutputPath = StringResources.NoSender;
 				}
@@ -283,11 +283,11 @@ namespace DOCXMigrator
 				SaveErrorReport(m_bCancelConversion);
 				createReportLine(StringResources.ErrorLogLabel + strReportPath);
 				SetFormStatus();
-				DialogResult result = TopMostMessageBox.Show(strMessage, title);
+				TopMostMessageBox.Show(strMessage, title);
 				if (m_bIsDemoVersion)
 				{
 					strMessage = StringResources.LimitedVersionMessage;
-					result = TopMostMessageBox.Show(strMessage, title);
+					TopMostMessageBox.Show(strMessage, title);
 				}
 				if (Directory.Exists(strOutputDirectory))
 				{

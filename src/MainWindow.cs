@@ -129,12 +129,12 @@ namespace DOCXMigrator
                 {
                     if (!Directory.Exists(tempDirectory))
                     {
-                        DirectoryInfo di = Directory.CreateDirectory(tempDirectory);
+                        Directory.CreateDirectory(tempDirectory);
                     }
                     else
                     {
                         Directory.Delete(tempDirectory, true);
-                        DirectoryInfo di = Directory.CreateDirectory(tempDirectory);
+                        Directory.CreateDirectory(tempDirectory);
                     }
                 }
                 catch
