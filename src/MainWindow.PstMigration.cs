@@ -332,7 +332,7 @@ namespace DOCXMigrator
 			reportText.AppendLine();
 		}
         #endregion				
-		#region EXCEPTION WRITE
+		#region ENCODING DETECTION
 		private Encoding DetectEncodingFromFile(string filePath)
         {
             try
